@@ -1,0 +1,9 @@
+using System;
+
+[Serializable]
+public class FloatTools
+{
+	public void Main()
+	{
+	}
+}

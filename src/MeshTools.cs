@@ -1,0 +1,9 @@
+using System;
+
+[Serializable]
+public class MeshTools
+{
+	public void Main()
+	{
+	}
+}

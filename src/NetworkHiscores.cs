@@ -1,0 +1,15 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public enum HiscoreListSortOrder
+{
+	ORDER_NONE,
+	ORDER_ASC,
+	ORDER_DESC
+}
+
+[Serializable]
+public class NetworkHiscores : MonoBehaviour
+{
+}

@@ -1,0 +1,10 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class VGUIButtonValueReceiver : MonoBehaviour
+{
+	public void Main()
+	{
+	}
+}

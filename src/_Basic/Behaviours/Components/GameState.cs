@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public class GameState : State
+{
+	protected GameScreenRunner screen;
+
+	public override void init(StateMachine m)
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Obstacle : MonoBehaviour
+{
+	public Renderer rend;
+
+	public void Awake()
+	{
+	}
+}

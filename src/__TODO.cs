@@ -1,0 +1,10 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class __TODO : MonoBehaviour
+{
+	public void Main()
+	{
+	}
+}
