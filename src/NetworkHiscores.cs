@@ -8,8 +8,3 @@ public enum HiscoreListSortOrder
 	ORDER_ASC,
 	ORDER_DESC
 }
-
-[Serializable]
-public class NetworkHiscores : MonoBehaviour
-{
-}

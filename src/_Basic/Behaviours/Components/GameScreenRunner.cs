@@ -102,7 +102,7 @@ public class GameScreenRunner : StateMachine
 	{
 	}
 
-	public override void lapNotAllCheckpointsVisited(int lapNumber)
+	public void lapNotAllCheckpointsVisited(int lapNumber)
 	{
 	}
 

@@ -1,6 +1,0 @@
-using System;
-
-[Serializable]
-public class Tutorial : VGUIElement
-{
-}

@@ -1,0 +1,165 @@
+// Stand-in for Unity: objects, components and the transform hierarchy, plain.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+namespace UnityEngine
+{
+	public class Object
+	{
+		public string name;
+
+		public static void Destroy(Object o)
+		{
+			if (o is GameObject go)
+			{
+				go.destroyed = true;
+				Engine.objects.Remove(go);
+				go.transform.parent = null;
+				foreach (Transform c in go.transform.children.ToArray())
+				{
+					Destroy(c.gameObject);
+				}
+			}
+			else if (o is Component c)
+			{
+				c.gameObject.components.Remove(c);
+			}
+		}
+
+		public static void DontDestroyOnLoad(Object o)
+		{
+			((o as Component)?.gameObject ?? (GameObject)o).persistent = true;
+		}
+	}
+
+	public class Component : Object
+	{
+		public GameObject gameObject;
+
+		public Transform transform => gameObject.transform;
+
+		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
+
+		public void SendMessage(string method, object value = null) => gameObject.SendMessage(method, value);
+	}
+
+	public class Behaviour : Component
+	{
+		internal bool disabled;
+
+		internal bool started;
+
+		public bool enabled { get => !disabled; set => disabled = !value; }
+	}
+
+	public class MonoBehaviour : Behaviour
+	{
+	}
+
+	public class GameObject : Object
+	{
+		internal List<Component> components = new List<Component>();
+
+		internal bool inactive;
+
+		internal bool destroyed;
+
+		internal bool persistent;
+
+		public Transform transform;
+
+		public GameObject(string name = "GameObject")
+		{
+			this.name = name;
+			transform = AddComponent<Transform>();
+			Engine.objects.Add(this);
+		}
+
+		public bool active
+		{
+			get => !inactive && (transform.parent == null || transform.parent.gameObject.active);
+			set => inactive = !value;
+		}
+
+		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
+
+		public Component AddComponent(Type t)
+		{
+			var c = (Component)(t.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(t) : RuntimeHelpers.GetUninitializedObject(t));
+			c.gameObject = this;
+			c.name = name;
+			components.Add(c);
+			Engine.awake(c);
+			return c;
+		}
+
+		public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
+
+		public void SendMessage(string method, object value = null)
+		{
+			foreach (Component c in components.ToArray())
+			{
+				foreach (MethodInfo m in c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Where(m => m.Name == method))
+				{
+					int n = m.GetParameters().Length;
+					if (n == 0 || (n == 1 && value != null))
+					{
+						m.Invoke(c, n == 0 ? null : new[] { value });
+						break;
+					}
+				}
+			}
+		}
+	}
+
+	public class Transform : Component
+	{
+		private Transform parentRef;
+
+		internal List<Transform> children = new List<Transform>();
+
+		public Vector3 localPosition;
+
+		public Quaternion localRotation = Quaternion.identity;
+
+		public Vector3 localScale = Vector3.one;
+
+		public Transform parent
+		{
+			get => parentRef;
+			set
+			{
+				parentRef?.children.Remove(this);
+				parentRef = value;
+				value?.children.Add(this);
+			}
+		}
+
+		public Vector3 position
+		{
+			get => parent == null ? localPosition : parent.TransformPoint(localPosition);
+			set => localPosition = parent == null ? value : parent.InverseTransformPoint(value);
+		}
+
+		public Quaternion rotation
+		{
+			get => parent == null ? localRotation : parent.rotation * localRotation;
+			set => localRotation = parent == null ? value : Quaternion.Inverse(parent.rotation) * value;
+		}
+
+		public int childCount => children.Count;
+
+		public Transform GetChild(int i) => children[i];
+
+		public Vector3 TransformPoint(Vector3 p) => position + rotation * Vector3.Scale(localScale, p);
+
+		public Vector3 InverseTransformPoint(Vector3 p)
+		{
+			Vector3 v = Quaternion.Inverse(rotation) * (p - position);
+			return new Vector3(v.x / localScale.x, v.y / localScale.y, v.z / localScale.z);
+		}
+	}
+}

@@ -1,0 +1,105 @@
+// Stand-in for Unity: the engine types that the game's declarations name, plain (nothing is drawn or played).
+using System;
+
+namespace UnityEngine
+{
+	public class Material : Object
+	{
+	}
+
+	public class Texture : Object
+	{
+	}
+
+	public class Texture2D : Texture
+	{
+	}
+
+	public class Mesh : Object
+	{
+	}
+
+	public class AudioClip : Object
+	{
+	}
+
+	public class AnimationClip : Object
+	{
+	}
+
+	public class Renderer : Behaviour
+	{
+	}
+
+	public class MeshFilter : Component
+	{
+	}
+
+	public class TextMesh : Component
+	{
+		public string text;
+	}
+
+	public class Collider : Component
+	{
+	}
+
+	public class Collision
+	{
+	}
+
+	public class Camera : Behaviour
+	{
+	}
+
+	public class AudioSource : Behaviour
+	{
+	}
+
+	public class WWWForm
+	{
+	}
+
+	public class iPhoneKeyboard
+	{
+		public static iPhoneKeyboard open;
+
+		public string text;
+
+		public bool done;
+
+		public static iPhoneKeyboard Open(string text, iPhoneKeyboardType type) => open = new iPhoneKeyboard { text = text };
+	}
+
+	public enum iPhoneKeyboardType
+	{
+		Default
+	}
+
+	public enum iPhoneScreenOrientation
+	{
+		Unknown,
+		Portrait,
+		PortraitUpsideDown,
+		LandscapeLeft,
+		LandscapeRight
+	}
+
+	public class ExecuteInEditMode : Attribute
+	{
+	}
+
+	public class RequireComponent : Attribute
+	{
+		public RequireComponent(Type t)
+		{
+		}
+	}
+}
+
+namespace UnityScript.Lang
+{
+	public class Array : System.Collections.Generic.List<object>
+	{
+	}
+}
