@@ -13,6 +13,10 @@ namespace UnityEngine
 
 		private static List<Component> pendingAwake;
 
+		internal static List<(MonoBehaviour b, string m, float at)> invokes = new List<(MonoBehaviour, string, float)>();
+
+		internal static List<Coroutine> routines = new List<Coroutine>();
+
 		internal static void awake(Component c)
 		{
 			if (pendingAwake != null)
@@ -34,7 +38,7 @@ namespace UnityEngine
 			woken.ForEach(c => c.invokeHook("Awake"));
 		}
 
-		private static void invokeHook(this Component c, string method)
+		internal static void invokeHook(this Component c, string method)
 		{
 			c.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, Type.EmptyTypes)?.Invoke(c, null);
 		}
@@ -63,6 +67,20 @@ namespace UnityEngine
 			Time.time += Time.deltaTime;
 			call("FixedUpdate");
 			call("Update");
+			foreach (var i in invokes.Where(i => i.at <= Time.time).ToArray())
+			{
+				invokes.Remove(i);
+				if (!i.b.gameObject.destroyed)
+				{
+					i.b.invokeHook(i.m);
+				}
+			}
+			foreach (Coroutine c in routines.ToArray())
+			{
+				c.done |= !c.owner.gameObject.active || c.owner.gameObject.destroyed;
+				c.step();
+			}
+			routines.RemoveAll(c => c.done);
 			call("OnGUI");
 			Input.lastButton = Input.button;
 		}

@@ -1,5 +1,6 @@
 // Stand-in for Unity: objects, components and the transform hierarchy, plain.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -29,6 +30,62 @@ namespace UnityEngine
 			}
 		}
 
+		public static T Instantiate<T>(T original) where T : Object
+		{
+			var map = new Dictionary<Object, Object>();
+			clone((original as Component)?.gameObject ?? original as GameObject, null, map);
+			foreach (Component k in map.Values.OfType<Component>().Where(k => !(k is Transform)))
+			{
+				for (Type t = k.GetType(); t != typeof(Component); t = t.BaseType)
+				{
+					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					{
+						if (f.GetValue(k) is Object v && map.ContainsKey(v))
+						{
+							f.SetValue(k, map[v]);
+						}
+						else if (f.GetValue(k) is Object[] a)
+						{
+							var b = (Object[])a.Clone();
+							for (int i = 0; i < b.Length; i++)
+							{
+								b[i] = b[i] != null && map.ContainsKey(b[i]) ? map[b[i]] : b[i];
+							}
+							f.SetValue(k, b);
+						}
+					}
+				}
+				Engine.awake(k);
+			}
+			return (T)map[original];
+		}
+
+		private static void clone(GameObject go, Transform parent, Dictionary<Object, Object> map)
+		{
+			var c = new GameObject(go.name) { inactive = go.inactive };
+			map[go] = c;
+			map[go.transform] = c.transform;
+			c.transform.localPosition = go.transform.localPosition;
+			c.transform.localRotation = go.transform.localRotation;
+			c.transform.localScale = go.transform.localScale;
+			c.transform.parent = parent;
+			foreach (Component k in go.components.Where(k => !(k is Transform)))
+			{
+				var n = (Component)k.MemberwiseClone();
+				n.gameObject = c;
+				if (n is Behaviour b)
+				{
+					b.started = false;
+				}
+				c.components.Add(n);
+				map[k] = n;
+			}
+			foreach (Transform child in go.transform.children.ToArray())
+			{
+				clone(child.gameObject, c.transform, map);
+			}
+		}
+
 		public static void DontDestroyOnLoad(Object o)
 		{
 			((o as Component)?.gameObject ?? (GameObject)o).persistent = true;
@@ -40,6 +97,8 @@ namespace UnityEngine
 		public GameObject gameObject;
 
 		public Transform transform => gameObject.transform;
+
+		public Renderer renderer => GetComponent<Renderer>();
 
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
@@ -57,6 +116,69 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
+		public void Invoke(string method, float time) => Engine.invokes.Add((this, method, Time.time + time));
+
+		public void CancelInvoke() => Engine.invokes.RemoveAll(i => i.b == this);
+
+		public Coroutine StartCoroutine(IEnumerator routine)
+		{
+			var c = new Coroutine { owner = this };
+			c.stack.Push(routine);
+			Engine.routines.Add(c);
+			c.step();
+			return c;
+		}
+
+		public void StopAllCoroutines() => Engine.routines.ForEach(c => c.done |= c.owner == this);
+	}
+
+	public class Coroutine
+	{
+		internal MonoBehaviour owner;
+
+		internal Stack<IEnumerator> stack = new Stack<IEnumerator>();
+
+		internal float waitUntil;
+
+		internal Coroutine wait;
+
+		internal bool done;
+
+		internal float last = -1;
+
+		internal void step()
+		{
+			if (done || last == Time.time || Time.time < waitUntil || wait?.done == false)
+			{
+				return;
+			}
+			last = Time.time;
+			while (stack.Count > 0)
+			{
+				if (!stack.Peek().MoveNext())
+				{
+					stack.Pop();
+					continue;
+				}
+				object y = stack.Peek().Current;
+				if (y is IEnumerator e)
+				{
+					stack.Push(e);
+					continue;
+				}
+				wait = y as Coroutine;
+				waitUntil = y is WaitForSeconds s ? Time.time + s.seconds : 0;
+				return;
+			}
+			done = true;
+		}
+	}
+
+	public class WaitForSeconds
+	{
+		internal float seconds;
+
+		public WaitForSeconds(float seconds) => this.seconds = seconds;
 	}
 
 	public class GameObject : Object

@@ -1,5 +1,6 @@
 // Stand-in for Unity: the engine types that the game's declarations name, plain (nothing is drawn or played).
 using System;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -29,6 +30,7 @@ namespace UnityEngine
 
 	public class Renderer : Behaviour
 	{
+		public Material material;
 	}
 
 	public class MeshFilter : Component
@@ -50,6 +52,7 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
+		public static Camera main => Engine.objects.Where(o => o.active).Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null);
 	}
 
 	public class AudioSource : Behaviour
