@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 using UnityScript.Lang;
 
 [Serializable]
@@ -14,6 +15,12 @@ public class HiscoreList
 
 	public HiscoreList(string levelName)
 	{
+		this.levelName = levelName;
+		entries = new Array();
+		for (HiscoreEntry e; (e = HiscoreEntry.readFromPrefs(levelName, entries.Count)) != null;)
+		{
+			entries.Add(e);
+		}
 	}
 
 	static HiscoreList()
@@ -24,9 +31,38 @@ public class HiscoreList
 
 	public void saveToPrefs()
 	{
+		for (int i = 0; i < entries.Count; i++)
+		{
+			getEntry(i).saveToPrefs(levelName, i);
+		}
 	}
 
 	public static void clearPrefs(string levelName)
 	{
+		for (int i = 0; PlayerPrefs.HasKey(PREFS_FIXED_PREFIX + PREFS_FIXED_VERSION + levelName + i); i++)
+		{
+			PlayerPrefs.DeleteKey(PREFS_FIXED_PREFIX + PREFS_FIXED_VERSION + levelName + i);
+		}
+	}
+
+	public int addEntry(HiscoreEntry e)
+	{
+		int i = 0;
+		while (i < entries.Count && getEntry(i).value <= e.value)
+		{
+			i++;
+		}
+		entries.Insert(i, e);
+		return i;
+	}
+
+	public HiscoreEntry getEntry(int i)
+	{
+		return (HiscoreEntry)entries[i];
+	}
+
+	public int getLength()
+	{
+		return entries.Count;
 	}
 }

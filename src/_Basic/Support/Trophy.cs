@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 
 [Serializable]
 public class Trophy
@@ -15,6 +16,9 @@ public class Trophy
 
 	public Trophy(string name, float value)
 	{
+		this.name = name;
+		this.value = value;
+		time = DateTime.Now.Ticks;
 	}
 
 	private Trophy()
@@ -29,5 +33,11 @@ public class Trophy
 
 	public void saveToPrefs()
 	{
+		PlayerPrefs.SetFloat(PREFS_FIXED_PREFIX + PREFS_FIXED_VERSION + name, value);
+	}
+
+	public static Trophy readFromPrefs(string name)
+	{
+		return new Trophy(name, PlayerPrefs.GetFloat(PREFS_FIXED_PREFIX + PREFS_FIXED_VERSION + name));
 	}
 }

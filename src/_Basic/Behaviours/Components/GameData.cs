@@ -67,77 +67,175 @@ public class GameData
 
 	public static void resetAllValues()
 	{
+		setSinglePlayer();
+		setLevel(levels[0]);
 	}
 
 	public static void setLevel(LevelData to)
 	{
+		selectedLevel = to;
+		lapAmount = to.laps;
+		interCarCollisions = to.collisions;
 	}
 
 	public static void setLevelWithIndex(int to)
 	{
+		setLevel(levels[to]);
 	}
 
 	public static void setLevelWithSceneName(string name)
 	{
+		setLevel(System.Array.Find(levels, l => l.sceneName == name));
 	}
 
 	public static void setLapAmount(int to)
 	{
+		lapAmount = to;
 	}
 
 	public static void setMultiPlayer(double amount)
 	{
+		setTimeTrial();
+		playerAmount = (int)amount;
 	}
 
 	public static void setSinglePlayer()
 	{
+		setTimeTrial();
 	}
 
 	public static void setInterCarCollisions(bool to)
 	{
+		interCarCollisions = to;
 	}
 
 	public static void setTimeTrial()
 	{
+		playerAmount = 1;
+		computerOpponent = false;
+		ghostPlay = false;
+		networkPlay = false;
 	}
 
 	public static void setGhostPlay()
 	{
+		setTimeTrial();
+		ghostPlay = true;
 	}
 
 	public static void setNetworkPlay()
 	{
+		setTimeTrial();
+		networkPlay = true;
 	}
 
 	public static void setComputerOpponent()
 	{
+		setTimeTrial();
+		computerOpponent = COMPUTER_PLAYERS;
 	}
 
 	public static void refreshLevelTrophys()
 	{
+		foreach (LevelData l in levels)
+		{
+			l.trophy = (int)Trophy.readFromPrefs(l.sceneName).value;
+			l.netPercentage = PlayerPrefs.GetFloat("NETPERCENTAGE" + l.sceneName);
+		}
+		readLevelUnlocks();
 	}
 
 	public static void setTrophyForLevel(LevelData l, int to)
 	{
+		if (to > l.trophy)
+		{
+			l.trophy = to;
+			new Trophy(l.sceneName, to).saveToPrefs();
+			readLevelUnlocks();
+		}
 	}
 
 	public static void setNetPercentageForLevel(LevelData l, float to)
 	{
+		l.netPercentage = to;
+		PlayerPrefs.SetFloat("NETPERCENTAGE" + l.sceneName, to);
 	}
 
 	public static void clearAllTrophys()
 	{
+		foreach (LevelData l in levels)
+		{
+			new Trophy(l.sceneName, 0f).saveToPrefs();
+		}
+		refreshLevelTrophys();
 	}
 
 	public static void clearAllHiscores()
 	{
+		foreach (LevelData l in levels)
+		{
+			HiscoreList.clearPrefs(l.sceneName);
+		}
 	}
 
 	public static void readLevelUnlocks()
 	{
+		for (int i = LEVEL_GROUP_SIZE; i < levels.Length; i += LEVEL_GROUP_SIZE)
+		{
+			int golds = 0;
+			for (int j = i - LEVEL_GROUP_SIZE; j < i; j++)
+			{
+				golds += levels[j].trophy == 3 ? 1 : 0;
+			}
+			setLevelGroupLock(i, LEVEL_LOCKING && golds < LEVEL_GROUP_GOLDS_NEEDED_FOR_UNLOCK);
+		}
 	}
 
 	private static void setLevelGroupLock(int levelIndexStart, bool @lock)
 	{
+		for (int i = levelIndexStart; i < levelIndexStart + LEVEL_GROUP_SIZE; i++)
+		{
+			levels[i].locked = @lock;
+		}
+	}
+
+	public static LevelData[] getLevels()
+	{
+		return levels;
+	}
+
+	public static LevelData getSelectedLevel()
+	{
+		return selectedLevel;
+	}
+
+	public static int getLapAmount()
+	{
+		return lapAmount;
+	}
+
+	public static int getPlayerAmount()
+	{
+		return playerAmount;
+	}
+
+	public static bool isInterCarCollisions()
+	{
+		return interCarCollisions;
+	}
+
+	public static bool isComputerOpponent()
+	{
+		return computerOpponent;
+	}
+
+	public static bool isGhostPlay()
+	{
+		return ghostPlay;
+	}
+
+	public static bool isNetworkPlay()
+	{
+		return networkPlay;
 	}
 }

@@ -13,5 +13,10 @@ public class LevelButton : VGUIButton
 
 	public void refresh(LevelData levelData)
 	{
+		medalImages.setImage(levelData.trophy);
+		levelLaps.setText(levelData.laps + " LAPS");
+		levelName.setText(levelData.name);
+		levelPercentage.setText(levelData.netPercentage > 0f ? (int)levelData.netPercentage + "%" : "");
+		setLocked(levelData.locked);
 	}
 }

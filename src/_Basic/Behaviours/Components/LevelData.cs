@@ -21,5 +21,10 @@ public class LevelData
 
 	public LevelData(string scene, string name, bool funLevel, int laps, bool cols)
 	{
+		sceneName = scene;
+		this.name = name;
+		this.funLevel = funLevel;
+		this.laps = laps;
+		collisions = cols;
 	}
 }

@@ -35,53 +35,98 @@ public class MenuManager : VGUISwitchObject
 
 	public override void Awake()
 	{
+		base.Awake();
+		GameData.refreshLevelTrophys();
+		refreshLevelButtons();
+		developerButton.setActive(GameData.DEVELOPER_MODE);
 	}
 
 	public void setPlayerAmount(int to)
 	{
+		if (to == 1)
+		{
+			GameData.setSinglePlayer();
+			switchTo(singlePlayerModeMenu);
+		}
+		else
+		{
+			GameData.setMultiPlayer(to);
+			switchTo(trackMenu);
+		}
 	}
 
 	public void setTrack(int to)
 	{
+		GameData.setLevelWithIndex(to);
+		startGame();
 	}
 
 	public void setSinglePlayerComputerOpponent()
 	{
+		GameData.setComputerOpponent();
+		switchTo(trackMenu);
 	}
 
 	public void setSinglePlayerTimeTrial()
 	{
+		GameData.setTimeTrial();
+		switchTo(trackMenu);
 	}
 
 	public void setSinglePlayerGhostPlay()
 	{
+		GameData.setGhostPlay();
+		switchTo(trackMenu);
 	}
 
 	public void setSinglePlayerNetPlay()
 	{
+		GameData.setNetworkPlay();
+		firstSetup = !PlayerPrefs.HasKey(GameData.PLAYER_NAME_PREFS_ID);
+		if (firstSetup)
+		{
+			gotoSetupMenu();
+		}
+		else
+		{
+			switchTo(trackMenu);
+		}
 	}
 
 	public void startGame()
 	{
+		gameplays++;
+		(GameData.isNetworkPlay() ? serverConnectIndicator : loadingIndicator).activate();
+		Application.LoadLevel(GameData.getSelectedLevel().sceneName);
 	}
 
 	public void afterSetup()
 	{
+		switchTo(firstSetup ? trackMenu : mainMenu);
+		firstSetup = false;
 	}
 
 	public void gotoMainMenu()
 	{
+		switchTo(mainMenu);
 	}
 
 	public void gotoSetupMenu()
 	{
+		setupBackButton.setActive(!firstSetup);
+		switchTo(setupMenu);
 	}
 
 	public void gotoDeveloperMenu()
 	{
+		switchTo(developerMenu);
 	}
 
 	private void refreshLevelButtons()
 	{
+		for (int i = 0; i < levelButtons.Length; i++)
+		{
+			levelButtons[i].refresh(GameData.getLevels()[i]);
+		}
 	}
 }
