@@ -90,6 +90,8 @@ namespace UnityEngine
 		{
 			((o as Component)?.gameObject ?? (GameObject)o).persistent = true;
 		}
+
+		public static Object FindObjectOfType(Type t) => Engine.objects.SelectMany(o => o.components).FirstOrDefault(t.IsInstanceOfType);
 	}
 
 	public class Component : Object
@@ -103,6 +105,8 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
 		public void SendMessage(string method, object value = null) => gameObject.SendMessage(method, value);
+
+		public AudioSource audio => GetComponent<AudioSource>();
 	}
 
 	public class Behaviour : Component

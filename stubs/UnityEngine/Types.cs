@@ -55,10 +55,6 @@ namespace UnityEngine
 		public static Camera main => Engine.objects.Where(o => o.active).Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null);
 	}
 
-	public class AudioSource : Behaviour
-	{
-	}
-
 	public class WWWForm
 	{
 	}

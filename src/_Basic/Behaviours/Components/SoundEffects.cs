@@ -22,29 +22,36 @@ public class SoundEffects : GeneralSoundEffects
 
 	public void playDrawStartSound()
 	{
+		playSound(drawStartSound);
 	}
 
 	public void playDrawLapSound()
 	{
+		playSound(drawLapSound);
 	}
 
 	public void playDrawEndSound()
 	{
+		playSound(drawEndSound);
 	}
 
 	public void playDrawNextPlayerSound()
 	{
+		playSound(drawNextPlayerSound);
 	}
 
 	public void playDriveStartSound()
 	{
+		playSound(driveStartSound);
 	}
 
 	public void playDriveEndSound()
 	{
+		playSound(driveEndSound);
 	}
 
 	public void playDriveGoalSound()
 	{
+		playSound(driveGoalSound);
 	}
 }

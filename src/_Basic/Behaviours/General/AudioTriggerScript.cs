@@ -10,5 +10,9 @@ public class AudioTriggerScript : MonoBehaviour
 
 	public void OnTriggerEnter(Collider other)
 	{
+		if (other == colTo)
+		{
+			stopSource.Stop();
+		}
 	}
 }

@@ -10,13 +10,25 @@ public class BGMusicPlayer : MonoBehaviour
 
 	public void Awake()
 	{
+		if (FindObjectOfType(typeof(BGMusicPlayer)) != this)
+		{
+			Destroy(gameObject);
+			return;
+		}
+		DontDestroyOnLoad(gameObject);
+		setMusicVolume(PlayerPrefs.GetFloat("musicVolume", 1f));
 	}
 
 	public void levelFinished()
 	{
+		audio.clip = resultMusic;
+		audio.Play();
 	}
 
 	public static void setMusicVolume(float to)
 	{
+		musicVolume = to;
+		PlayerPrefs.SetFloat("musicVolume", to);
+		((BGMusicPlayer)FindObjectOfType(typeof(BGMusicPlayer))).audio.volume = to;
 	}
 }

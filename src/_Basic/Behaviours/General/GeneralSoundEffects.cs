@@ -14,21 +14,30 @@ public class GeneralSoundEffects : MonoBehaviour
 
 	public static void playSound(AudioClip a)
 	{
+		instance.playSoundInternal(a);
 	}
 
 	public static void playSound(AudioClip a, float vol)
 	{
+		instance.playSoundInternal(a, vol);
 	}
 
 	private void playSoundInternal(AudioClip a, float vol)
 	{
+		AudioSource s = OneShotAudio.getNextSource();
+		s.clip = a;
+		s.volume = playVolume * vol;
+		s.Play();
 	}
 
 	private void playSoundInternal(AudioClip a)
 	{
+		playSoundInternal(a, 1f);
 	}
 
 	public void Awake()
 	{
+		instance = this;
+		OneShotAudio.InitObjects(oneShotSoundAmount);
 	}
 }

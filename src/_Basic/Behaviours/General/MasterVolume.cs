@@ -10,13 +10,22 @@ public class MasterVolume : MonoBehaviour
 
 	public void Start()
 	{
+		if (!gotVolume)
+		{
+			gotVolume = true;
+			setVolume(PlayerPrefs.GetFloat("masterVolume", 1f));
+		}
 	}
 
 	public static void setVolume(float to)
 	{
+		masterVolume = to;
+		PlayerPrefs.SetFloat("masterVolume", to);
+		updateListeners();
 	}
 
 	public static void updateListeners()
 	{
+		AudioListener.volume = masterVolume;
 	}
 }

@@ -14,9 +14,27 @@ public class OneShotAudio : MonoBehaviour
 
 	public static void InitObjects(int amount)
 	{
+		CloseObjects();
+		OneShotAudio.amount = amount;
+		sources = new AudioSource[amount];
+		for (int i = 0; i < amount; i++)
+		{
+			sources[i] = new GameObject("OneShotAudio").AddComponent<AudioSource>();
+			DontDestroyOnLoad(sources[i]);
+		}
 	}
 
 	public static void CloseObjects()
 	{
+		for (int i = 0; i < amount; i++)
+		{
+			Destroy(sources[i].gameObject);
+		}
+	}
+
+	public static AudioSource getNextSource()
+	{
+		current = (current + 1) % amount;
+		return sources[current];
 	}
 }

@@ -14,17 +14,21 @@ public class UIAudioPlayer : MonoBehaviour
 
 	public void playPressSound()
 	{
+		GeneralSoundEffects.playSound(pressSound);
 	}
 
 	public void playHoverSound()
 	{
+		GeneralSoundEffects.playSound(hoverSound);
 	}
 
 	public void playSelectSound()
 	{
+		GeneralSoundEffects.playSound(selectSound);
 	}
 
 	public void playTypeSound()
 	{
+		GeneralSoundEffects.playSound(typeSound);
 	}
 }
