@@ -12,6 +12,7 @@ public class AbstractMenuHandler : MonoBehaviour
 
 	public void Awake()
 	{
+		inEpilog = false;
 	}
 
 	public virtual void onShow()
@@ -24,10 +25,13 @@ public class AbstractMenuHandler : MonoBehaviour
 
 	public void setEpilogTime(double to)
 	{
+		epilogTime = to;
 	}
 
 	public void startSelectedEpilog()
 	{
+		inEpilog = true;
+		Invoke("onSelected", (float)epilogTime);
 	}
 
 	public virtual void onSelected()

@@ -11,14 +11,22 @@ public class State
 
 	public void setNextState(State to)
 	{
+		nextState = to;
 	}
 
 	public void setNextState()
 	{
+		machine.setNextState();
+	}
+
+	public State getNextState()
+	{
+		return nextState;
 	}
 
 	public virtual void init(StateMachine m)
 	{
+		machine = m;
 	}
 
 	public virtual void update()

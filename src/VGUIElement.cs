@@ -12,18 +12,23 @@ public class VGUIElement : MonoBehaviour
 
 	public virtual void Awake()
 	{
+		t = transform;
+		blockingButtonPressed = false;
 	}
 
 	public void activate()
 	{
+		setActive(true);
 	}
 
 	public void deactivate()
 	{
+		setActive(false);
 	}
 
 	public void setActive(bool to)
 	{
+		gameObject.SetActiveRecursively(to);
 	}
 
 	public virtual void Main()

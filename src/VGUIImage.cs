@@ -8,10 +8,13 @@ public class VGUIImage : VGUIElement
 
 	private void findRenderer()
 	{
+		imageRendered = renderer;
 	}
 
 	public void setMaterial(Material to)
 	{
+		findRenderer();
+		imageRendered.material = to;
 	}
 
 	public override void Main()

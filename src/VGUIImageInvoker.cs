@@ -29,14 +29,21 @@ public class VGUIImageInvoker : VGUIImage
 
 	public void cancelPendingInvoke()
 	{
+		CancelInvoke("executeInvoke");
+		blockingButtonPressed = false;
 	}
 
 	public void immediatePendingInvoke()
 	{
+		CancelInvoke("executeInvoke");
+		executeInvoke();
 	}
 
 	private void executeInvoke()
 	{
+		blockingButtonPressed = false;
+		object[] values = { null, intValue, stringValue, booleanValue };
+		invokeObject.SendMessage(invokeMethod, values[(int)valueType]);
 	}
 
 	public override void Main()

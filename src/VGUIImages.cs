@@ -10,10 +10,12 @@ public class VGUIImages : VGUIImage
 
 	public void setImage(int index)
 	{
+		setImageTo(images[index]);
 	}
 
 	public void setImageTo(Material mat)
 	{
+		rend.material = mat;
 	}
 
 	public override void Main()

@@ -28,22 +28,40 @@ public class VGUIScrollingContainer : VGUIElement
 
 	public void Start()
 	{
+		setCurrentStep(saveCurrentStepToPrefs ? PlayerPrefs.GetInt(saveCurrentStepPrefsName, firstActiveStep) : firstActiveStep);
 	}
 
 	public void scrollOneStepRight()
 	{
+		setCurrentStep(currentStep + 1);
 	}
 
 	public void scrollOneStepLeft()
 	{
+		setCurrentStep(currentStep - 1);
 	}
 
 	public void setCurrentStep(int to)
 	{
+		currentStep = to;
+		targetPos = -to * oneStepLength;
+		scrollLeftButton.setLocked(to == 0);
+		scrollRightButton.setLocked(to == maxSteps - 1);
+		if (saveCurrentStepToPrefs)
+		{
+			PlayerPrefs.SetInt(saveCurrentStepPrefsName, to);
+		}
 	}
 
 	public void Update()
 	{
+		Vector3 p = t.localPosition;
+		p.x += (targetPos - p.x) * stepSlideSpeed * Time.deltaTime;
+		if (Math.Abs(targetPos - p.x) < scrollerNearEnoughtBias)
+		{
+			p.x = targetPos;
+		}
+		t.localPosition = p;
 	}
 
 	public override void Main()

@@ -13,14 +13,19 @@ public class VGUIText : VGUIElement
 
 	private void findTextMesh()
 	{
+		textMesh = GetComponent<TextMesh>();
 	}
 
 	public override void Awake()
 	{
+		base.Awake();
+		findTextMesh();
 	}
 
 	public void setText(string to)
 	{
+		text = convertToCapital ? to.ToUpper() : to;
+		textMesh.text = text;
 	}
 
 	public override void Main()

@@ -28,22 +28,43 @@ public class VGUITextInput : VGUIButton
 
 	public void Start()
 	{
+		if (saveToPrefs)
+		{
+			setText(PlayerPrefs.GetString(prefsName));
+		}
 	}
 
 	public void startInputting()
 	{
+		keyboard = iPhoneKeyboard.Open(inputText, keyboardType);
+		inputting = true;
 	}
 
 	public void setText(string to)
 	{
+		inputText = to.Length > maxInputLength ? to.Substring(0, maxInputLength) : to;
+		visibleText.setText(inputText);
+		if (saveToPrefs)
+		{
+			PlayerPrefs.SetString(prefsName, inputText);
+		}
 	}
 
 	public void keyboardReady(string t)
 	{
+		if (t.Length > 0 || allowEmptyInput)
+		{
+			setText(t);
+		}
 	}
 
 	public void Update()
 	{
+		if (inputting && keyboard.done)
+		{
+			inputting = false;
+			keyboardReady(keyboard.text);
+		}
 	}
 
 	public override void Main()

@@ -9,14 +9,17 @@ public class VGUITextListLine : VGUIElement
 
 	public VGUITextListLine(int index)
 	{
+		this.index = index;
 	}
 
 	public void setText(string to)
 	{
+		textObject.setText(to);
 	}
 
 	public void setTextVisible(bool to)
 	{
+		textObject.setActive(to);
 	}
 
 	public override void Main()

@@ -103,6 +103,8 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
 		public void SendMessage(string method, object value = null) => gameObject.SendMessage(method, value);
+
+		public Animation animation => GetComponent<Animation>();
 	}
 
 	public class Behaviour : Component
@@ -130,6 +132,8 @@ namespace UnityEngine
 		}
 
 		public void StopAllCoroutines() => Engine.routines.ForEach(c => c.done |= c.owner == this);
+
+		public void CancelInvoke(string method) => Engine.invokes.RemoveAll(i => i.b == this && i.m == method);
 	}
 
 	public class Coroutine
@@ -233,6 +237,16 @@ namespace UnityEngine
 						break;
 					}
 				}
+			}
+		}
+
+		public void SetActiveRecursively(bool to)
+		{
+			active = to;
+			transform.children.ForEach(c => c.gameObject.SetActiveRecursively(to));
+			if (to)
+			{
+				SendMessage("OnEnable");
 			}
 		}
 	}

@@ -26,6 +26,7 @@ namespace UnityEngine
 
 	public class AnimationClip : Object
 	{
+		public float length;
 	}
 
 	public class Renderer : Behaviour

@@ -7,5 +7,7 @@ public class GameState : State
 
 	public override void init(StateMachine m)
 	{
+		base.init(m);
+		screen = (GameScreenRunner)m;
 	}
 }
