@@ -107,6 +107,8 @@ namespace UnityEngine
 		public void SendMessage(string method, object value = null) => gameObject.SendMessage(method, value);
 
 		public AudioSource audio => GetComponent<AudioSource>();
+
+		public Animation animation => GetComponent<Animation>();
 	}
 
 	public class Behaviour : Component
@@ -134,6 +136,8 @@ namespace UnityEngine
 		}
 
 		public void StopAllCoroutines() => Engine.routines.ForEach(c => c.done |= c.owner == this);
+
+		public void CancelInvoke(string method) => Engine.invokes.RemoveAll(i => i.b == this && i.m == method);
 	}
 
 	public class Coroutine
@@ -237,6 +241,16 @@ namespace UnityEngine
 						break;
 					}
 				}
+			}
+		}
+
+		public void SetActiveRecursively(bool to)
+		{
+			active = to;
+			transform.children.ForEach(c => c.gameObject.SetActiveRecursively(to));
+			if (to)
+			{
+				SendMessage("OnEnable");
 			}
 		}
 	}
