@@ -48,6 +48,8 @@ namespace UnityEngine
 		public static Vector3 Scale(Vector3 a, Vector3 b) => new Vector3(a.n * b.n);
 
 		public override string ToString() => $"({x:F1}, {y:F1}, {z:F1})";
+
+		public float magnitude => n.Length();
 	}
 
 	public struct Quaternion
@@ -61,6 +63,8 @@ namespace UnityEngine
 		public static Vector3 operator *(Quaternion a, Vector3 v) => new Vector3(N.Vector3.Transform(v.n, a.q));
 
 		public static Quaternion Inverse(Quaternion a) => new Quaternion { q = N.Quaternion.Inverse(a.q) };
+
+		public static Quaternion LookRotation(Vector3 f) => new Quaternion { q = N.Quaternion.CreateFromYawPitchRoll(System.MathF.Atan2(f.x, f.z), 0, 0) };
 	}
 
 	public struct Color
@@ -75,5 +79,14 @@ namespace UnityEngine
 
 	public struct Ray
 	{
+		public Vector3 origin, direction;
+
+		public Ray(Vector3 origin, Vector3 direction)
+		{
+			this.origin = origin;
+			this.direction = new Vector3(N.Vector3.Normalize(direction.n));
+		}
+
+		public Vector3 GetPoint(float distance) => origin + direction * distance;
 	}
 }

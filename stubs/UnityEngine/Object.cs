@@ -235,6 +235,10 @@ namespace UnityEngine
 				}
 			}
 		}
+
+		public int layer;
+
+		public Renderer renderer => GetComponent<Renderer>();
 	}
 
 	public class Transform : Component

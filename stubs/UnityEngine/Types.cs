@@ -6,6 +6,13 @@ namespace UnityEngine
 {
 	public class Material : Object
 	{
+		public Color color;
+
+		public Material()
+		{
+		}
+
+		public Material(Material source) => color = source.color;
 	}
 
 	public class Texture : Object
@@ -53,6 +60,10 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public static Camera main => Engine.objects.Where(o => o.active).Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null);
+
+		public float orthographicSize;
+
+		public Ray ScreenPointToRay(Vector3 p) => new Ray(transform.position + new Vector3(p.x - Screen.width / 2f, 0, p.y - Screen.height / 2f) * (orthographicSize * 2 / Screen.height), new Vector3(0, -1, 0));
 	}
 
 	public class AudioSource : Behaviour

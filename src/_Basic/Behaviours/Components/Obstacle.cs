@@ -8,5 +8,6 @@ public class Obstacle : MonoBehaviour
 
 	public void Awake()
 	{
+		rend.enabled = false;
 	}
 }
