@@ -253,6 +253,10 @@ namespace UnityEngine
 				SendMessage("OnEnable");
 			}
 		}
+
+		public int layer;
+
+		public Renderer renderer => GetComponent<Renderer>();
 	}
 
 	public class Transform : Component
