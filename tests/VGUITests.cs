@@ -163,11 +163,10 @@ public class VGUITests
 	[Fact]
 	public void LoadingElementLastsAcrossLoadsAndHidesAfterLoad()
 	{
-		VGUILoadingElement e = make<VGUILoadingElement>();
 		Application.scenes["vgui"] = () => make<VGUILoadingElement>();
 		Application.LoadLevel("vgui");
-		Assert.Same(e.gameObject, Assert.Single(Engine.objects.FindAll(o => o.GetComponent<VGUILoadingElement>() != null)));
-		Assert.False(e.gameObject.active);
+		Application.LoadLevel("vgui");
+		Assert.False(Assert.Single(Engine.objects.FindAll(o => o.GetComponent<VGUILoadingElement>() != null)).active);
 	}
 
 	[Fact]

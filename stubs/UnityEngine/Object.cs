@@ -228,6 +228,10 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
 
+		public static GameObject Find(string name) => Engine.objects.FirstOrDefault(o => o.active && o.name == name);
+
+		public T[] GetComponents<T>() where T : Component => components.OfType<T>().ToArray();
+
 		public void SendMessage(string method, object value = null)
 		{
 			foreach (Component c in components.ToArray())

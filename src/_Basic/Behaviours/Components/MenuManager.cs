@@ -113,8 +113,8 @@ public class MenuManager : VGUISwitchObject
 
 	public void gotoSetupMenu()
 	{
-		setupBackButton.setActive(!firstSetup);
 		switchTo(setupMenu);
+		setupBackButton.setActive(!firstSetup);
 	}
 
 	public void gotoDeveloperMenu()

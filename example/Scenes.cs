@@ -1,0 +1,131 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+public static class Scenes
+{
+	public static void register()
+	{
+		Application.scenes[GameData.MENU_SCENE_NAME] = cover;
+	}
+
+	static GameObject obj(string name, object parent)
+	{
+		var go = new GameObject(name);
+		go.transform.parent = (parent as GameObject)?.transform ?? (parent as Component)?.transform;
+		return go;
+	}
+
+	static T add<T>(string name, object parent) where T : Component
+	{
+		GameObject go = obj(name, parent);
+		go.AddComponent<Renderer>();
+		return go.AddComponent<T>();
+	}
+
+	static VGUIText text(string name, object parent)
+	{
+		GameObject go = obj(name, parent);
+		go.AddComponent<TextMesh>();
+		return go.AddComponent<VGUIText>();
+	}
+
+	static T button<T>(string name, object parent, GameObject target, string method, int value = -1) where T : VGUIButton
+	{
+		T b = add<T>(name, parent);
+		b.invokeObject = target ?? b.gameObject;
+		b.invokeMethod = method;
+		b.intValue = value;
+		b.valueType = value < 0 ? VGUIImageInvokerValueType.none : VGUIImageInvokerValueType.@int;
+		return b;
+	}
+
+	static VGUIButton button(string name, object parent, GameObject target, string method, int value = -1) => button<VGUIButton>(name, parent, target, method, value);
+
+	static void fill()
+	{
+		foreach (Component c in Engine.objects.SelectMany(o => o.GetComponents<Component>()))
+		{
+			foreach (FieldInfo f in c.GetType().GetFields().Where(f => f.FieldType.IsSubclassOf(typeof(UnityEngine.Object)) && !f.FieldType.IsSubclassOf(typeof(Component)) && f.FieldType != typeof(GameObject) && f.GetValue(c) == null))
+			{
+				f.SetValue(c, Activator.CreateInstance(f.FieldType));
+			}
+		}
+	}
+
+	static void cover()
+	{
+		GameObject root = obj("Menu", null);
+		GameObject main = obj("MainMenu", root), mode = obj("ModeMenu", root), tracks = obj("TrackMenu", root), setup = obj("SetupMenu", root), developer = obj("DeveloperMenu", root);
+		for (int i = 1; i <= 4; i++)
+		{
+			button("Players" + i, main, root, "setPlayerAmount", i);
+		}
+		button("Setup", main, root, "gotoSetupMenu");
+		VGUIButton developerButton = button("Developer", main, root, "gotoDeveloperMenu");
+		button("Computer", mode, root, "setSinglePlayerComputerOpponent");
+		button("TimeTrial", mode, root, "setSinglePlayerTimeTrial");
+		button("Ghost", mode, root, "setSinglePlayerGhostPlay");
+		button("NetPlay", mode, root, "setSinglePlayerNetPlay");
+		VGUIScrollingContainer scroller = add<VGUIScrollingContainer>("Tracks", tracks);
+		scroller.maxSteps = GameData.getLevels().Length / GameData.LEVEL_GROUP_SIZE;
+		scroller.oneStepLength = 480;
+		scroller.stepSlideSpeed = 8;
+		scroller.scrollLeftButton = button("Left", tracks, scroller.gameObject, "scrollOneStepLeft");
+		scroller.scrollRightButton = button("Right", tracks, scroller.gameObject, "scrollOneStepRight");
+		LevelButton[] levelButtons = GameData.getLevels().Select((l, i) =>
+		{
+			LevelButton b = button<LevelButton>(l.sceneName, scroller, root, "setTrack", i);
+			b.transform.localPosition = new Vector3(i / 15 * 480 + i % 5 * 90, i / 5 % 3 * 90, 0);
+			b.lockedElement = add<VGUIElement>("Locked", b);
+			b.medalImages = add<VGUIImages>("Medal", b);
+			b.medalImages.rend = b.medalImages.renderer;
+			b.medalImages.images = new[] { new Material(), new Material(), new Material(), new Material() };
+			b.levelLaps = text("Laps", b);
+			b.levelName = text("Name", b);
+			b.levelPercentage = text("Percentage", b);
+			return b;
+		}).ToArray();
+		VGUITextInput nameInput = button<VGUITextInput>("Name", setup, null, "startInputting");
+		nameInput.visibleText = text("NameText", nameInput);
+		nameInput.maxInputLength = 12;
+		nameInput.saveToPrefs = true;
+		nameInput.prefsName = GameData.PLAYER_NAME_PREFS_ID;
+		VGUITextSelection league = button<VGUITextSelection>("League", setup, null, "nextSelection");
+		league.showText = text("LeagueText", league);
+		league.selections = new[] { "World", "Europe", "America", "Asia" };
+		league.saveToPrefs = true;
+		league.prefsName = GameData.PLAYER_LEAGUE_PREFS_ID;
+		button("Done", setup, root, "afterSetup");
+		VGUIButton setupBack = button("SetupBack", setup, root, "gotoMainMenu");
+		button("ResetPrefs", developer, developer, "resetPrefs");
+		developer.AddComponent<DeveloperCommands>();
+		foreach (GameObject menu in new[] { mode, tracks, developer })
+		{
+			button("Back", menu, root, "gotoMainMenu");
+		}
+		GeneralSoundEffects sounds = obj("Sounds", null).AddComponent<GeneralSoundEffects>();
+		sounds.oneShotSoundAmount = 4;
+		sounds.playVolume = 1;
+		GameObject music = obj("Music", null);
+		music.AddComponent<AudioSource>();
+		music.AddComponent<BGMusicPlayer>();
+		music.AddComponent<MasterVolume>();
+		MenuManager m = root.AddComponent<MenuManager>();
+		m.mainMenu = main;
+		m.singlePlayerModeMenu = mode;
+		m.trackMenu = tracks;
+		m.setupMenu = setup;
+		m.developerMenu = developer;
+		m.firstActiveObject = main;
+		m.developerButton = developerButton;
+		m.setupBackButton = setupBack;
+		m.levelButtons = levelButtons;
+		m.loadingIndicator = add<VGUILoadingElement>("Loading", null);
+		m.serverConnectIndicator = add<VGUIElement>("Connecting", null);
+		m.loadingIndicator.gameObject.active = false;
+		m.serverConnectIndicator.gameObject.active = false;
+		fill();
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class MenuTests
+{
+	public MenuTests()
+	{
+		PlayerPrefs.DeleteAll();
+		Scenes.register();
+		Application.LoadLevel(GameData.MENU_SCENE_NAME);
+	}
+
+	static void run(params string[] commands)
+	{
+		foreach (string c in commands)
+		{
+			Program.command(c);
+		}
+	}
+
+	[Fact]
+	public void TappingPlayersModeAndTrackLoadsTheTrackButNotALockedOne()
+	{
+		run("tap Players1", "tap TimeTrial", "tap Race16");
+		Assert.Equal(GameData.MENU_SCENE_NAME, Application.loadedLevelName);
+		run("tap Race02");
+		Assert.Equal("Race02", Application.loadedLevelName);
+		Assert.Equal(5, GameData.getLapAmount());
+	}
+
+	[Fact]
+	public void SetupBeforeFirstNetPlaySavesNameAndLeague()
+	{
+		run("tap Players1", "tap NetPlay", "tap Name", "type Ann", "tap League", "tap Done");
+		Assert.Equal(("Ann", 1), (PlayerPrefs.GetString(GameData.PLAYER_NAME_PREFS_ID), PlayerPrefs.GetInt(GameData.PLAYER_LEAGUE_PREFS_ID)));
+		Application.LoadLevel(GameData.MENU_SCENE_NAME);
+		run("tap Players1", "tap NetPlay");
+		Assert.NotNull(GameObject.Find("TrackMenu"));
+	}
+}
