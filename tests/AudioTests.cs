@@ -16,6 +16,7 @@ public class AudioTests
 	[Fact]
 	public void MusicVolumeKept()
 	{
+		Engine.objects.Clear();
 		PlayerPrefs.SetFloat("musicVolume", 0.4f);
 		var s = new GameObject().AddComponent<AudioSource>();
 		s.gameObject.AddComponent<BGMusicPlayer>();
@@ -29,9 +30,8 @@ public class AudioTests
 	[Fact]
 	public void MasterVolumeApplied()
 	{
-		PlayerPrefs.SetFloat("masterVolume", 0.3f);
-		new GameObject().AddComponent<MasterVolume>().Start();
-		Assert.Equal(0.3f, AudioListener.volume);
+		MasterVolume.setVolume(0.3f);
+		Assert.Equal((0.3f, 0.3f), (AudioListener.volume, PlayerPrefs.GetFloat("masterVolume")));
 	}
 
 	[Fact]

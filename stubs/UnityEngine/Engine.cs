@@ -39,16 +39,19 @@ namespace UnityEngine
 			woken.ForEach(c => c.invokeHook("Awake"));
 		}
 
+		private static Dictionary<(Type, string), MethodInfo> hooks = new Dictionary<(Type, string), MethodInfo>();
+
 		internal static void invokeHook(this Component c, string method)
 		{
-			for (Type t = c.GetType(); t != null; t = t.BaseType)
+			if (!hooks.TryGetValue((c.GetType(), method), out MethodInfo m))
 			{
-				if (t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes) is MethodInfo m)
+				for (Type t = c.GetType(); t != null && m == null; t = t.BaseType)
 				{
-					m.Invoke(c, null);
-					return;
+					m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, Type.EmptyTypes);
 				}
+				hooks[(c.GetType(), method)] = m;
 			}
+			m?.Invoke(c, null);
 		}
 
 		private static void call(string method)
