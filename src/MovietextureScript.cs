@@ -14,10 +14,27 @@ public class MovietextureScript : MonoBehaviour
 
 	public void Awake()
 	{
+		if (playOnAwake)
+		{
+			play();
+		}
 	}
 
 	public void play()
 	{
+		MovieTexture movie = renderer.material.mainTexture as MovieTexture;
+		if (movie == null)
+		{
+			renderer.material = lowQualityMaterial;
+			return;
+		}
+		movie.loop = loop;
+		movie.Play();
+		if (playSound)
+		{
+			audio.clip = movie.audioClip;
+			audio.Play();
+		}
 	}
 
 	public void Main()

@@ -9,18 +9,22 @@ public class ObjectRotatorBillboard : MonoBehaviour
 
 	public void Awake()
 	{
+		cam = Camera.main;
 	}
 
 	public void OnBecameVisible()
 	{
+		enabled = true;
 	}
 
 	public void OnBecameInvisible()
 	{
+		enabled = false;
 	}
 
 	public void Update()
 	{
+		transform.rotation = cam.transform.rotation;
 	}
 
 	public void Main()

@@ -13,6 +13,13 @@ public class ObjectRotatorLookAt : MonoBehaviour
 
 	public void Update()
 	{
+		Vector3 center = Vector3.zero;
+		for (int i = 0; i < centerTo.Length; i++)
+		{
+			center += centerTo[i].position;
+		}
+		transform.position = center * (1f / centerTo.Length);
+		transform.LookAt(lookAt, lookUp.position - transform.position);
 	}
 
 	public void Main()

@@ -5,6 +5,7 @@ public class PlayerPrefsTool
 {
 	public static void SetBool(string name, bool value)
 	{
+		UnityEngine.PlayerPrefs.SetInt(name, value ? 1 : 0);
 	}
 
 	public static void SetStringArray()

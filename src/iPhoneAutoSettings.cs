@@ -10,6 +10,8 @@ public class iPhoneAutoSettings : MonoBehaviour
 
 	public void Awake()
 	{
+		iPhoneSettings.screenOrientation = screenOrientation;
+		iPhoneSettings.screenCanDarken = canDarken;
 	}
 
 	public void Main()

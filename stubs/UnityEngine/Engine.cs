@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.Json;
 
 namespace UnityEngine
@@ -40,7 +41,14 @@ namespace UnityEngine
 
 		internal static void invokeHook(this Component c, string method)
 		{
-			c.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, Type.EmptyTypes)?.Invoke(c, null);
+			for (Type t = c.GetType(); t != null; t = t.BaseType)
+			{
+				if (t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes) is MethodInfo m)
+				{
+					m.Invoke(c, null);
+					return;
+				}
+			}
 		}
 
 		private static void call(string method)
@@ -144,6 +152,8 @@ namespace UnityEngine
 		public static int width = 480;
 
 		public static int height = 320;
+
+		public static bool showCursor = true;
 	}
 
 	public static class PlayerPrefs

@@ -1,4 +1,5 @@
 // Stand-in for Unity: vector, rotation, colour and rectangle values, plain.
+using System;
 using N = System.Numerics;
 
 namespace UnityEngine
@@ -48,6 +49,10 @@ namespace UnityEngine
 		public static Vector3 Scale(Vector3 a, Vector3 b) => new Vector3(a.n * b.n);
 
 		public override string ToString() => $"({x:F1}, {y:F1}, {z:F1})";
+
+		public float magnitude => n.Length();
+
+		public Vector3 normalized => n == N.Vector3.Zero ? this : new Vector3(N.Vector3.Normalize(n));
 	}
 
 	public struct Quaternion
@@ -61,6 +66,19 @@ namespace UnityEngine
 		public static Vector3 operator *(Quaternion a, Vector3 v) => new Vector3(N.Vector3.Transform(v.n, a.q));
 
 		public static Quaternion Inverse(Quaternion a) => new Quaternion { q = N.Quaternion.Inverse(a.q) };
+
+		public static Quaternion LookRotation(Vector3 f) => new Quaternion { q = N.Quaternion.CreateFromYawPitchRoll(System.MathF.Atan2(f.x, f.z), 0, 0) };
+
+		public static Quaternion Euler(Vector3 e) => new Quaternion { q = N.Quaternion.CreateFromYawPitchRoll(e.y / 57.29578f, e.x / 57.29578f, e.z / 57.29578f) };
+
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				N.Matrix4x4 m = N.Matrix4x4.CreateFromQuaternion(q);
+				return new Vector3(MathF.Asin(-m.M32), MathF.Atan2(m.M31, m.M33), MathF.Atan2(m.M12, m.M22)) * 57.29578f;
+			}
+		}
 	}
 
 	public struct Color
@@ -75,5 +93,14 @@ namespace UnityEngine
 
 	public struct Ray
 	{
+		public Vector3 origin, direction;
+
+		public Ray(Vector3 origin, Vector3 direction)
+		{
+			this.origin = origin;
+			this.direction = new Vector3(N.Vector3.Normalize(direction.n));
+		}
+
+		public Vector3 GetPoint(float distance) => origin + direction * distance;
 	}
 }

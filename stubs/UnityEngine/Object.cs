@@ -90,6 +90,8 @@ namespace UnityEngine
 		{
 			((o as Component)?.gameObject ?? (GameObject)o).persistent = true;
 		}
+
+		public static Object FindObjectOfType(Type t) => Engine.objects.SelectMany(o => o.components).FirstOrDefault(t.IsInstanceOfType);
 	}
 
 	public class Component : Object
@@ -103,6 +105,10 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
 		public void SendMessage(string method, object value = null) => gameObject.SendMessage(method, value);
+
+		public AudioSource audio => GetComponent<AudioSource>();
+
+		public Animation animation => GetComponent<Animation>();
 	}
 
 	public class Behaviour : Component
@@ -130,6 +136,8 @@ namespace UnityEngine
 		}
 
 		public void StopAllCoroutines() => Engine.routines.ForEach(c => c.done |= c.owner == this);
+
+		public void CancelInvoke(string method) => Engine.invokes.RemoveAll(i => i.b == this && i.m == method);
 	}
 
 	public class Coroutine
@@ -235,6 +243,20 @@ namespace UnityEngine
 				}
 			}
 		}
+
+		public void SetActiveRecursively(bool to)
+		{
+			active = to;
+			transform.children.ForEach(c => c.gameObject.SetActiveRecursively(to));
+			if (to)
+			{
+				SendMessage("OnEnable");
+			}
+		}
+
+		public int layer;
+
+		public Renderer renderer => GetComponent<Renderer>();
 	}
 
 	public class Transform : Component
@@ -283,5 +305,9 @@ namespace UnityEngine
 			Vector3 v = Quaternion.Inverse(rotation) * (p - position);
 			return new Vector3(v.x / localScale.x, v.y / localScale.y, v.z / localScale.z);
 		}
+
+		public void LookAt(Transform t, Vector3 up) => rotation = new Quaternion { q = System.Numerics.Quaternion.CreateFromRotationMatrix(System.Numerics.Matrix4x4.CreateWorld(default, (position - t.position).n, up.n)) };
+
+		public void Rotate(Vector3 e) => localRotation *= Quaternion.Euler(e);
 	}
 }

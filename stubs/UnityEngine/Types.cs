@@ -6,6 +6,15 @@ namespace UnityEngine
 {
 	public class Material : Object
 	{
+		public Color color;
+
+		public Material()
+		{
+		}
+
+		public Material(Material source) => color = source.color;
+
+		public Texture mainTexture;
 	}
 
 	public class Texture : Object
@@ -14,10 +23,28 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
+		private Color[] pixels;
+
+		private int width;
+
+		public Texture2D(int w, int h) => pixels = new Color[(width = w) * h];
+
+		public void SetPixel(int x, int y, Color c) => pixels[y * width + x] = c;
+
+		public Color GetPixel(int x, int y) => pixels[y * width + x];
+
+		public void SetPixels(Color[] c) => pixels = c;
+
+		public void Apply() { }
 	}
 
 	public class Mesh : Object
 	{
+		public Vector3[] vertices;
+
+		public int[] triangles;
+
+		public void Clear() => vertices = new Vector3[0];
 	}
 
 	public class AudioClip : Object
@@ -26,6 +53,7 @@ namespace UnityEngine
 
 	public class AnimationClip : Object
 	{
+		public float length;
 	}
 
 	public class Renderer : Behaviour
@@ -35,6 +63,7 @@ namespace UnityEngine
 
 	public class MeshFilter : Component
 	{
+		public Mesh mesh = new Mesh();
 	}
 
 	public class TextMesh : Component
@@ -53,10 +82,10 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public static Camera main => Engine.objects.Where(o => o.active).Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null);
-	}
 
-	public class AudioSource : Behaviour
-	{
+		public float orthographicSize;
+
+		public Ray ScreenPointToRay(Vector3 p) => new Ray(transform.position + new Vector3(p.x - Screen.width / 2f, 0, p.y - Screen.height / 2f) * (orthographicSize * 2 / Screen.height), new Vector3(0, -1, 0));
 	}
 
 	public class WWWForm

@@ -1,0 +1,21 @@
+// Stand-in for Unity: audio, no sound.
+namespace UnityEngine
+{
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+
+		public float volume = 1;
+
+		public bool isPlaying;
+
+		public void Play() => isPlaying = true;
+
+		public void Stop() => isPlaying = false;
+	}
+
+	public static class AudioListener
+	{
+		public static float volume = 1;
+	}
+}
