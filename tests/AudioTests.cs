@@ -14,17 +14,13 @@ public class AudioTests
 	}
 
 	[Fact]
-	public void MusicVolumeKept()
+	public void OneMusicPlayerKeepsItsVolume()
 	{
-		Engine.objects.Clear();
-		PlayerPrefs.SetFloat("musicVolume", 0.4f);
-		var s = new GameObject().AddComponent<AudioSource>();
-		s.gameObject.AddComponent<BGMusicPlayer>();
-		Assert.Equal(0.4f, s.volume);
-		Application.LoadLevel("none");
+		Application.scenes["music"] = () => new GameObject().AddComponent<AudioSource>().gameObject.AddComponent<BGMusicPlayer>();
+		Application.LoadLevel("music");
+		Application.LoadLevel("music");
 		BGMusicPlayer.setMusicVolume(0.7f);
-		Assert.Equal(0.7f, s.volume);
-		Object.Destroy(s.gameObject);
+		Assert.Equal((0.7f, 0.7f), (Assert.Single(Engine.objects.FindAll(o => o.GetComponent<BGMusicPlayer>() != null)).GetComponent<AudioSource>().volume, PlayerPrefs.GetFloat("musicVolume")));
 	}
 
 	[Fact]

@@ -155,6 +155,8 @@ namespace UnityEngine
 		public static int width = 480;
 
 		public static int height = 320;
+
+		public static bool showCursor;
 	}
 
 	public static class PlayerPrefs

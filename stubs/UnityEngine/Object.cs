@@ -309,5 +309,9 @@ namespace UnityEngine
 			Vector3 v = Quaternion.Inverse(rotation) * (p - position);
 			return new Vector3(v.x / localScale.x, v.y / localScale.y, v.z / localScale.z);
 		}
+
+		public void LookAt(Transform t, Vector3 up) => rotation = new Quaternion { q = System.Numerics.Quaternion.CreateFromRotationMatrix(System.Numerics.Matrix4x4.CreateWorld(default, (position - t.position).n, up.n)) };
+
+		public void Rotate(Vector3 e) => localRotation *= Quaternion.Euler(e);
 	}
 }

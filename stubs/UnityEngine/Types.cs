@@ -13,6 +13,8 @@ namespace UnityEngine
 		}
 
 		public Material(Material source) => color = source.color;
+
+		public Texture mainTexture;
 	}
 
 	public class Texture : Object
@@ -21,10 +23,28 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
+		private Color[] pixels;
+
+		private int width;
+
+		public Texture2D(int w, int h) => pixels = new Color[(width = w) * h];
+
+		public void SetPixel(int x, int y, Color c) => pixels[y * width + x] = c;
+
+		public Color GetPixel(int x, int y) => pixels[y * width + x];
+
+		public void SetPixels(Color[] c) => pixels = c;
+
+		public void Apply() { }
 	}
 
 	public class Mesh : Object
 	{
+		public Vector3[] vertices;
+
+		public int[] triangles;
+
+		public void Clear() => vertices = new Vector3[0];
 	}
 
 	public class AudioClip : Object
@@ -43,6 +63,7 @@ namespace UnityEngine
 
 	public class MeshFilter : Component
 	{
+		public Mesh mesh = new Mesh();
 	}
 
 	public class TextMesh : Component
