@@ -55,9 +55,9 @@ public static class Program
 				Engine.Run(n[0]);
 				break;
 			case "screen":
-				foreach (GameObject o in Engine.objects.Where(o => o.active && o.transform.position.x >= 0 && o.transform.position.x < Screen.width && (o.GetComponent<TextMesh>() != null || o.GetComponent<Renderer>()?.enabled == true)))
+				foreach (var shown in Engine.objects.Where(o => o.active && o.transform.position.x >= 0 && o.transform.position.x < Screen.width && (o.GetComponent<TextMesh>() != null || o.GetComponent<Renderer>()?.enabled == true)).GroupBy(o => o.name + (o.GetComponent<TextMesh>() is TextMesh t ? ": " + t.text : "")))
 				{
-					Console.WriteLine(o.name + (o.GetComponent<TextMesh>() is TextMesh t ? ": " + t.text : ""));
+					Console.WriteLine(shown.Key + (shown.Count() > 1 ? " x" + shown.Count() : ""));
 				}
 				Console.WriteLine("--");
 				break;

@@ -8,6 +8,10 @@ public static class Scenes
 	public static void register()
 	{
 		Application.scenes[GameData.MENU_SCENE_NAME] = cover;
+		foreach (LevelData l in GameData.getLevels())
+		{
+			Application.scenes[l.sceneName] = race;
+		}
 	}
 
 	static GameObject obj(string name, object parent)
@@ -52,6 +56,83 @@ public static class Scenes
 				f.SetValue(c, Activator.CreateInstance(f.FieldType));
 			}
 		}
+	}
+
+	static VGUINotify notify(string name, object parent)
+	{
+		VGUINotify n = add<VGUINotify>(name, parent);
+		n.gameObject.AddComponent<Animation>();
+		n.invokeObject = n.gameObject;
+		n.invokeMethod = "";
+		n.duration = 2;
+		return n;
+	}
+
+	static void race()
+	{
+		Camera camera = obj("Camera", null).AddComponent<Camera>();
+		camera.orthographicSize = 160;
+		camera.transform.position = new Vector3(240, 100, 160);
+		CheckPointManager checkPoints = obj("CheckPoints", null).AddComponent<CheckPointManager>();
+		checkPoints.autoSearchCheckpointsFromChilds = true;
+		checkPoints.autoSearchCheckpointNamePrefix = "CheckPoint";
+		checkPoints.lapAmount = GameData.getLapAmount();
+		checkPoints.ignoreFirstLapCheckpoint = true;
+		for (int i = 0; i < 4; i++)
+		{
+			GameObject c = obj("CheckPoint" + i, checkPoints);
+			c.transform.position = new Vector3(PathStorage.TUTORIAL_PATH[i * 12], 0, PathStorage.TUTORIAL_PATH[i * 12 + 1]);
+			c.AddComponent<BoxCollider>().size = new Vector3(80, 10, 80);
+			c.AddComponent<CheckPoint>().allowMouseDragTriggering = true;
+		}
+		IPhoneMouseEmulator touch = obj("Touch", null).AddComponent<IPhoneMouseEmulator>();
+		touch.rayDepth = 200;
+		touch.layerMaskOfColliders = 1;
+		touch.simulateDraggingWith3DRays = true;
+		touch.markerLeftTop = obj("MarkerLeftTop", null).transform;
+		touch.markerLeftTop.position = new Vector3(0, 0, 320);
+		GameObject arrow = obj("Arrow", null);
+		arrow.AddComponent<Renderer>().material = new Material();
+		arrow.active = false;
+		ObjectQueue arrows = obj("Arrows", null).AddComponent<ObjectQueue>();
+		arrows.pathObjectPrototype = arrow;
+		arrows.alphaArrowAmountAtStart = arrows.alphaArrowAmountAtEnd = 10;
+		arrows.gameObject.active = false;
+		SoundEffects sounds = obj("Sounds", null).AddComponent<SoundEffects>();
+		sounds.oneShotSoundAmount = 4;
+		sounds.playVolume = 1;
+		GameObject notifies = obj("Notifies", null);
+		GameObject runnerObject = obj("Runner", null);
+		GameGUI gui = obj("GUI", null).AddComponent<GameGUI>();
+		gui.gameStatsLayer = obj("StatsLayer", gui);
+		gui.timeText = text("Time", gui.gameStatsLayer);
+		gui.lapText = text("Lap", gui.gameStatsLayer);
+		gui.gameDrawStatsLayer = obj("DrawLayer", gui);
+		gui.barImage = add<VGUIImage>("SpeedBar", gui.gameDrawStatsLayer);
+		gui.cancelButton = button("Cancel", gui.gameDrawStatsLayer, gui.gameObject, "endGame");
+		gui.redrawButton = button("Redraw", gui.gameDrawStatsLayer, gui.gameObject, "redraw");
+		gui.startRaceLayer = obj("StartRaceLayer", gui);
+		button("StartRace", gui.startRaceLayer, gui.gameObject, "startRaceCountdown");
+		gui.drawNotifys = Enumerable.Range(1, 4).Select(i => notify("DrawPlayer" + i, notifies)).ToArray();
+		gui.invalidLapNotify = notify("InvalidLap", notifies);
+		gui.tooLongPathNotify = notify("TooLongPath", notifies);
+		gui.firstActiveObject = gui.gameStatsLayer;
+		GameScreenRunner runner = gui.runner = runnerObject.AddComponent<GameScreenRunner>();
+		runner.gui = gui;
+		runner.checkPoints = checkPoints;
+		runner.levelFrictionTexture = new Texture2D(48, 32);
+		runner.arrowsPrototype = arrows;
+		runner.arrowMaterials = Enumerable.Range(0, 4).Select(i => new Material()).ToArray();
+		runner.startPositionMarkers = Enumerable.Range(0, 4).Select(i => obj("Start" + i, null).transform).ToArray();
+		for (int i = 0; i < 4; i++)
+		{
+			runner.startPositionMarkers[i].position = new Vector3(215 - 20 * (i / 2), 0, 42 + 16 * (i % 2));
+			runner.startPositionMarkers[i].rotation = Quaternion.Euler(new Vector3(0, 90, 0));
+		}
+		runner.STATE_DRAW = new GameDrawState { mouseSimulator = touch, drawAudioSource = runnerObject.AddComponent<AudioSource>() };
+		runner.STATE_DRIVE = new GameDriveState();
+		runner.STATE_RESULTS = new GameResultsState();
+		fill();
 	}
 
 	static void cover()

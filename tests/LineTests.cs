@@ -3,62 +3,16 @@ using UnityEngine;
 
 public class LineTests
 {
-	public class Recorder : MonoBehaviour
+	static GameScreenRunner race(int players)
 	{
-		public static string got;
-
-		void checkPointTriggered(CheckPoint cp) => got += cp.name;
-
-		void lapComplete(int lap) => got += " lap" + lap + " ";
-
-		void lapNotAllCheckpointsVisited(int lap) => got += " miss" + lap;
-
-		void lastCheckPoint(CheckPoint cp) => got += " last";
+		Scenes.register();
+		GameData.setLevelWithIndex(0);
+		GameData.setMultiPlayer(players);
+		Application.LoadLevel("Race01");
+		return Object.FindObjectOfType(typeof(GameScreenRunner)) as GameScreenRunner;
 	}
 
-	static CheckPointManager track(bool fast)
-	{
-		Application.LoadLevel("none");
-		Recorder.got = "";
-		CheckPointManager m = null;
-		Engine.Build(() =>
-		{
-			new GameObject().AddComponent<Camera>().orthographicSize = 160;
-			Camera.main.transform.position = new Vector3(240, 99, 160);
-			m = new GameObject().AddComponent<CheckPointManager>();
-			m.autoSearchCheckpointsFromChilds = true;
-			m.autoSearchCheckpointNamePrefix = "C";
-			m.lapAmount = 2;
-			m.ignoreFirstLapCheckpoint = !fast;
-			m.listenerRef = new GameObject();
-			m.listenerRef.AddComponent<Recorder>();
-			for (int i = 2; i >= 0; i--)
-			{
-				var c = new GameObject("C" + i);
-				c.transform.parent = m.transform;
-				c.transform.position = new Vector3(100 + 100 * i, 0, 160);
-				c.AddComponent<BoxCollider>().size = new Vector3(20, 9, 20);
-				c.AddComponent<CheckPoint>().allowMouseDragTriggering = true;
-			}
-			var e = new GameObject().AddComponent<IPhoneMouseEmulator>();
-			e.rayDepth = 199;
-			e.layerMaskOfColliders = 1;
-			e.simulateDraggingWith3DRays = fast;
-			e.markerLeftTop = m.transform;
-		});
-		return m;
-	}
-
-	static string drag(params float[] xs)
-	{
-		foreach (float x in xs.Append(0))
-		{
-			Input.button = x > 0;
-			Input.mousePosition = new Vector3(x, 160, 0);
-			Engine.Frame();
-		}
-		return Recorder.got;
-	}
+	static string lap = string.Join(" ", PathStorage.TUTORIAL_PATH);
 
 	static Path path()
 	{
@@ -69,24 +23,27 @@ public class LineTests
 	}
 
 	[Fact]
-	public void CameraRayDragTriggersCheckpointsInOrder()
+	public void EachPlayerDrawsAllLapsThroughTheCheckpointsThenTheRaceIsOffered()
 	{
-		track(false);
-		Assert.Equal("C1C2", drag(100, 150, 200, 250, 300));
+		GameScreenRunner runner = race(2);
+		Program.command("draw " + lap + " " + lap + " 240 50");
+		Assert.NotNull(GameObject.Find("DrawPlayer2"));
+		Assert.Null(GameObject.Find("StartRace"));
+		Program.command("draw " + lap + " " + lap + " 240 50");
+		Assert.NotNull(GameObject.Find("StartRace"));
+		Assert.Equal(2, runner.getPlayerResources()[1].getPath().getPoint(100).lap);
 	}
 
 	[Fact]
-	public void StartFinishBeforeAllCheckpointsGivesNotAllVisited()
+	public void LapMissingACheckpointIsRemovedAndRedrawStartsOver()
 	{
-		track(true).fireWithLine(new Vector3(50, 0, 160), new Vector3(250, 0, 160), 1);
-		Assert.Equal("C0C1 miss1", drag(250, 50));
-	}
-
-	[Fact]
-	public void FastDragCountsLapsToLastCheckPoint()
-	{
-		track(true);
-		Assert.Equal("C0C1C2C0 lap1 C1C2C0 last", drag(50, 300, 50, 300, 50));
+		GameScreenRunner runner = race(1);
+		Program.command("draw 240 50 400 160 240 270 240 50");
+		Assert.NotNull(GameObject.Find("InvalidLap"));
+		Path path = runner.getPlayerResources()[0].getPath();
+		Assert.Equal(1, path.getLength());
+		Program.command("tap Redraw");
+		Assert.Equal(0, path.getLength());
 	}
 
 	[Fact]

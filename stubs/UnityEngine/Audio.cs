@@ -9,6 +9,10 @@ namespace UnityEngine
 
 		public bool isPlaying;
 
+		public float pitch = 1;
+
+		public bool loop;
+
 		public void Play() => isPlaying = true;
 
 		public void Stop() => isPlaying = false;

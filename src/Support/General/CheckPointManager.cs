@@ -105,20 +105,20 @@ public class CheckPointManager : CheckPointListener
 		}
 		else
 		{
-			listenerRef.SendMessage("checkPointTriggered", cp);
 			nextCheckPointIndex = (index + 1) % checkPoints.Length;
-			if (index == 0 && currentLap == lapAmount)
-			{
-				listenerRef.SendMessage("lastCheckPoint", cp);
-			}
-			else if (index == 0 && currentLap > 0)
-			{
-				listenerRef.SendMessage("lapComplete", currentLap);
-			}
 			if (index == 0)
 			{
 				currentLap++;
 				resetForLap();
+			}
+			listenerRef.SendMessage("checkPointTriggered", cp);
+			if (index == 0 && currentLap > lapAmount)
+			{
+				listenerRef.SendMessage("lastCheckPoint", cp);
+			}
+			else if (index == 0 && currentLap > 1)
+			{
+				listenerRef.SendMessage("lapComplete", currentLap - 1);
 			}
 		}
 	}

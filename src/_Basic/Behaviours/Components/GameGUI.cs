@@ -89,18 +89,24 @@ public class GameGUI : VGUISwitchObject
 
 	public void setDrawMode()
 	{
+		hideAll();
+		show(gameStatsLayer);
+		show(gameDrawStatsLayer);
 	}
 
 	public void setShowCancelButton(bool to)
 	{
+		cancelButton.setActive(to);
 	}
 
 	public void hideCancelButton()
 	{
+		setShowCancelButton(false);
 	}
 
 	public void setShowRedrawButton(bool to)
 	{
+		redrawButton.setActive(to);
 	}
 
 	public void setDriveStartMode()
@@ -129,10 +135,14 @@ public class GameGUI : VGUISwitchObject
 
 	public void Update()
 	{
+		Vector3 s = barImage.transform.localScale;
+		s.x += (runner.STATE_DRAW.getCurrentDrawSpeed() - s.x) * SPEED_BAR_MODIFY_SPEED * Time.deltaTime;
+		barImage.transform.localScale = s;
 	}
 
 	public void replay()
 	{
+		runner.replayGame();
 	}
 
 	public void showLoadingInfo()
@@ -145,22 +155,27 @@ public class GameGUI : VGUISwitchObject
 
 	public void endGame()
 	{
+		runner.gotoMainMenu();
 	}
 
 	public void redraw()
 	{
+		runner.redraw();
 	}
 
 	public void startRaceCountdown()
 	{
+		runner.startRaceCountdown();
 	}
 
 	public void startRace()
 	{
+		runner.startRace();
 	}
 
 	public void showDrawNotify()
 	{
+		runner.showDrawNotify();
 	}
 
 	public void submitBestScoreToServer()

@@ -40,6 +40,12 @@ public class PlayerResources
 
 	public PlayerResources(int index, GameScreenRunner runner, Car carProto, Transform start, bool useArrows, ObjectQueue arrowProto, Color arrowColor, Transform parent)
 	{
+		this.index = index;
+		this.runner = runner;
+		this.carProto = carProto;
+		startPosition = start;
+		carParent = parent;
+		path = new Path(runner, useArrows, arrowProto, arrowColor);
 	}
 
 	static PlayerResources()
@@ -84,5 +90,10 @@ public class PlayerResources
 
 	public void endDrive()
 	{
+	}
+
+	public Path getPath()
+	{
+		return path;
 	}
 }
