@@ -58,9 +58,23 @@ public static class Scenes
 		}
 	}
 
-	static VGUINotify notify(string name, object parent)
+	static VGUITextList list(string name, object parent, int lines)
 	{
-		VGUINotify n = add<VGUINotify>(name, parent);
+		VGUITextList l = add<VGUITextList>(name, parent);
+		for (int i = 1; i <= lines; i++)
+		{
+			GameObject line = obj(name + i, l);
+			line.AddComponent<TextMesh>();
+			line.AddComponent<VGUITextListLine>().textObject = line.AddComponent<VGUIText>();
+		}
+		return l;
+	}
+
+	static VGUINotify notify(string name, object parent) => notify<VGUINotify>(name, parent);
+
+	static T notify<T>(string name, object parent) where T : VGUINotify
+	{
+		T n = add<T>(name, parent);
 		n.gameObject.AddComponent<Animation>();
 		n.invokeObject = n.gameObject;
 		n.invokeMethod = "";
@@ -102,6 +116,9 @@ public static class Scenes
 		sounds.oneShotSoundAmount = 4;
 		sounds.playVolume = 1;
 		GameObject notifies = obj("Notifies", null);
+		Tutorial tutorial = obj("Tutorial", null).AddComponent<Tutorial>();
+		tutorial.fingerImage = add<VGUIImage>("Finger", tutorial);
+		tutorial.fingerImage.gameObject.active = false;
 		GameObject runnerObject = obj("Runner", null);
 		GameGUI gui = obj("GUI", null).AddComponent<GameGUI>();
 		gui.gameStatsLayer = obj("StatsLayer", gui);
@@ -116,10 +133,46 @@ public static class Scenes
 		gui.drawNotifys = Enumerable.Range(1, 4).Select(i => notify("DrawPlayer" + i, notifies)).ToArray();
 		gui.invalidLapNotify = notify("InvalidLap", notifies);
 		gui.tooLongPathNotify = notify("TooLongPath", notifies);
+		gui.startLightNotify = notify("StartLight", notifies);
+		gui.startLightNotify.invokeObject = gui.gameObject;
+		gui.startLightNotify.invokeMethod = "startRace";
+		gui.textNotify = notify<VGUITextNotify>("Message", notifies);
+		gui.textNotify.textElement = text("MessageText", gui.textNotify);
+		gui.unlockInfo = add<VGUIElement>("Unlocked", notifies);
+		gui.unlockInfo.gameObject.active = false;
+		gui.resultsBGLayer = obj("ResultsBackground", gui);
+		gui.resultsCommonLayer = obj("ResultsLayer", gui);
+		gui.replayButton = button("Replay", gui.resultsCommonLayer, gui.gameObject, "replay");
+		button("Menu", gui.resultsCommonLayer, gui.gameObject, "endGame");
+		gui.singleplayerResultsLayer = obj("SingleResults", gui);
+		gui.singleplayerResultList = list("Result", gui.singleplayerResultsLayer, 1);
+		gui.hiscoreTextList = list("Hiscore", gui.singleplayerResultsLayer, 5);
+		gui.medalImages = add<VGUIImages>("Medal", gui.singleplayerResultsLayer);
+		gui.medalImages.rend = gui.medalImages.renderer;
+		gui.medalImages.images = new[] { new Material(), new Material(), new Material(), new Material() };
+		gui.multiplayerResultsLayer = obj("MultiResults", gui);
+		gui.multiplayerResultList = list("Order", gui.multiplayerResultsLayer, 4);
 		gui.firstActiveObject = gui.gameStatsLayer;
+		Car car = obj("Car", null).AddComponent<Car>();
+		car.gameObject.AddComponent<Rigidbody>();
+		car.gameObject.AddComponent<SphereCollider>().radius = 8;
+		car.bodyObjects = Enumerable.Range(0, 4).Select(i => obj("Body" + i, car)).ToArray();
+		foreach (GameObject body in car.bodyObjects)
+		{
+			body.AddComponent<Renderer>();
+		}
+		car.collisionSounds = new[] { new AudioClip() };
+		car.gameObject.active = false;
 		GameScreenRunner runner = gui.runner = runnerObject.AddComponent<GameScreenRunner>();
 		runner.gui = gui;
 		runner.checkPoints = checkPoints;
+		runner.tutorial = tutorial;
+		tutorial.screen = runner;
+		runner.carPrototype = car;
+		runner.playerParent = obj("Players", null).transform;
+		runner.markerLeftTop = touch.markerLeftTop;
+		runner.markerRightBottom = obj("MarkerRightBottom", null).transform;
+		runner.markerRightBottom.position = new Vector3(480, 0, 0);
 		runner.levelFrictionTexture = new Texture2D(48, 32);
 		runner.arrowsPrototype = arrows;
 		runner.arrowMaterials = Enumerable.Range(0, 4).Select(i => new Material()).ToArray();

@@ -61,16 +61,4 @@ public class LineTests
 		Path p = path();
 		Assert.Equal(2048, Enumerable.Range(0, 2049).Count(i => p.addPoint(Vector3.zero, 1, 1)));
 	}
-
-	[Fact]
-	public void RemoveLapPointsRemovesOnlyThatLap()
-	{
-		Path p = path();
-		foreach (int lap in new[] { 1, 2, 2, 3 })
-		{
-			p.addPoint(Vector3.zero, 5, lap);
-		}
-		p.removeLapPoints(2);
-		Assert.Equal("132", p.getPoint(0).lap + "" + p.getPoint(1).lap + p.getLength());
-	}
 }

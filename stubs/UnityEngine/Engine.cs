@@ -16,8 +16,6 @@ namespace UnityEngine
 
 		internal static List<(MonoBehaviour b, string m, float at)> invokes = new List<(MonoBehaviour, string, float)>();
 
-		internal static List<Coroutine> routines = new List<Coroutine>();
-
 		internal static void awake(Component c)
 		{
 			if (pendingAwake != null)
@@ -77,6 +75,7 @@ namespace UnityEngine
 		{
 			Time.time += Time.deltaTime;
 			call("FixedUpdate");
+			Physics.step();
 			call("Update");
 			foreach (var i in invokes.Where(i => i.at <= Time.time).ToArray())
 			{
@@ -86,12 +85,6 @@ namespace UnityEngine
 					i.b.invokeHook(i.m);
 				}
 			}
-			foreach (Coroutine c in routines.ToArray())
-			{
-				c.done |= !c.owner.gameObject.active || c.owner.gameObject.destroyed;
-				c.step();
-			}
-			routines.RemoveAll(c => c.done);
 			call("OnGUI");
 			Input.lastButton = Input.button;
 		}

@@ -1,6 +1,5 @@
 // Stand-in for Unity: objects, components and the transform hierarchy, plain.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -109,6 +108,10 @@ namespace UnityEngine
 		public AudioSource audio => GetComponent<AudioSource>();
 
 		public Animation animation => GetComponent<Animation>();
+
+		public Rigidbody rigidbody => GetComponent<Rigidbody>();
+
+		public Collider collider => GetComponent<Collider>();
 	}
 
 	public class Behaviour : Component
@@ -124,69 +127,7 @@ namespace UnityEngine
 	{
 		public void Invoke(string method, float time) => Engine.invokes.Add((this, method, Time.time + time));
 
-		public void CancelInvoke() => Engine.invokes.RemoveAll(i => i.b == this);
-
-		public Coroutine StartCoroutine(IEnumerator routine)
-		{
-			var c = new Coroutine { owner = this };
-			c.stack.Push(routine);
-			Engine.routines.Add(c);
-			c.step();
-			return c;
-		}
-
-		public void StopAllCoroutines() => Engine.routines.ForEach(c => c.done |= c.owner == this);
-
 		public void CancelInvoke(string method) => Engine.invokes.RemoveAll(i => i.b == this && i.m == method);
-	}
-
-	public class Coroutine
-	{
-		internal MonoBehaviour owner;
-
-		internal Stack<IEnumerator> stack = new Stack<IEnumerator>();
-
-		internal float waitUntil;
-
-		internal Coroutine wait;
-
-		internal bool done;
-
-		internal float last = -1;
-
-		internal void step()
-		{
-			if (done || last == Time.time || Time.time < waitUntil || wait?.done == false)
-			{
-				return;
-			}
-			last = Time.time;
-			while (stack.Count > 0)
-			{
-				if (!stack.Peek().MoveNext())
-				{
-					stack.Pop();
-					continue;
-				}
-				object y = stack.Peek().Current;
-				if (y is IEnumerator e)
-				{
-					stack.Push(e);
-					continue;
-				}
-				wait = y as Coroutine;
-				waitUntil = y is WaitForSeconds s ? Time.time + s.seconds : 0;
-				return;
-			}
-			done = true;
-		}
-	}
-
-	public class WaitForSeconds
-	{
-		internal float seconds;
-
-		public WaitForSeconds(float seconds) => this.seconds = seconds;
 	}
 
 	public class GameObject : Object
@@ -297,6 +238,8 @@ namespace UnityEngine
 			get => parent == null ? localRotation : parent.rotation * localRotation;
 			set => localRotation = parent == null ? value : Quaternion.Inverse(parent.rotation) * value;
 		}
+
+		public Vector3 forward => rotation * new Vector3(0, 0, 1);
 
 		public int childCount => children.Count;
 

@@ -25,9 +25,11 @@ namespace UnityEngine
 	{
 		private Color[] pixels;
 
-		private int width;
+		public int width, height;
 
-		public Texture2D(int w, int h) => pixels = new Color[(width = w) * h];
+		public Texture2D(int w, int h) => pixels = new Color[(width = w) * (height = h)];
+
+		public Color[] GetPixels() => pixels;
 
 		public void SetPixel(int x, int y, Color c) => pixels[y * width + x] = c;
 
@@ -75,15 +77,13 @@ namespace UnityEngine
 	{
 	}
 
-	public class Collision
-	{
-	}
-
 	public class Camera : Behaviour
 	{
 		public static Camera main => Engine.objects.Where(o => o.active).Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null);
 
 		public float orthographicSize;
+
+		public Vector3 WorldToScreenPoint(Vector3 p) => new Vector3((p.x - transform.position.x) * Screen.height / (orthographicSize * 2) + Screen.width / 2f, (p.z - transform.position.z) * Screen.height / (orthographicSize * 2) + Screen.height / 2f, 0);
 
 		public Ray ScreenPointToRay(Vector3 p) => new Ray(transform.position + new Vector3(p.x - Screen.width / 2f, 0, p.y - Screen.height / 2f) * (orthographicSize * 2 / Screen.height), new Vector3(0, -1, 0));
 	}

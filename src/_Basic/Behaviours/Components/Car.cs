@@ -90,6 +90,10 @@ public class Car : MonoBehaviour
 
 	private bool passive;
 
+	private Vector3 target;
+
+	private Vector3 stuckCheckPosition;
+
 	static Car()
 	{
 		TRACK_FRICTION_MULTIPLY = 6.1f;
@@ -125,77 +129,159 @@ public class Car : MonoBehaviour
 
 	public void Start()
 	{
+		t = transform;
+		brakeAS = gameObject.AddComponent<AudioSource>();
+		brakeAS.clip = brakeSound;
+		driftAS = gameObject.AddComponent<AudioSource>();
+		driftAS.clip = driftSound;
 	}
 
 	public void ignoreCollisionWith(Collider collider)
 	{
+		Physics.IgnoreCollision(this.collider, collider);
 	}
 
 	public void setRunner(GameScreenRunner to)
 	{
+		runner = to;
 	}
 
 	public void setBody(int to)
 	{
+		bodyIndex = to;
+		for (int i = 0; i < bodyObjects.Length; i++)
+		{
+			bodyObjects[i].active = i == to;
+		}
 	}
 
 	public void setActive()
 	{
+		gameObject.active = true;
+		passive = false;
+		lastTimeForStuckCheck = Time.time;
 	}
 
 	public void setPassive()
 	{
+		gameObject.active = true;
+		passive = true;
 	}
 
 	public void hide()
 	{
+		gameObject.active = false;
 	}
 
 	public void setGas(float to)
 	{
+		gas = to;
 	}
 
 	public void playBrakeSound(float vol)
 	{
+		brakeAS.volume = vol;
+		if (!brakeAS.isPlaying)
+		{
+			brakeAS.Play();
+		}
 	}
 
 	public void playDriftSound(float vol)
 	{
+		driftAS.volume = vol;
+		if (!driftAS.isPlaying)
+		{
+			driftAS.Play();
+		}
 	}
 
 	public void fadeEffectSound()
 	{
+		brakeAS.Stop();
+		driftAS.Stop();
 	}
 
 	public void slideGas(float to)
 	{
+		gas += (to - gas) * GAS_SLIDE_SPEED * Time.deltaTime;
 	}
 
 	public void setNoGas()
 	{
+		gas = 0.0;
 	}
 
 	public void setTarget(Vector3 to)
 	{
+		target = to;
 	}
 
 	public void setParkTarget()
 	{
+		target = t.position + t.forward * PARK_POSITION_BIAS;
+		setNoGas();
 	}
 
 	public void setStartPosition(Transform to)
 	{
+		transform.position = to.position;
+		transform.rotation = to.rotation;
+		rigidbody.velocity = Vector3.zero;
+		rigidbody.angularVelocity = Vector3.zero;
+		stuckCheckPosition = to.position;
 	}
 
 	public void FixedUpdate()
 	{
+		Rigidbody r = rigidbody;
+		float dt = Time.deltaTime * FIXED_UPDATE_MULTIPLY;
+		Vector3 local = Quaternion.Inverse(t.rotation) * r.velocity;
+		Vector3 toTarget = Quaternion.Inverse(t.rotation) * (target - t.position);
+		float friction = runner.getFrictionAt(t.position);
+		float drift = Math.Abs(local.x) > DRIFTING_RELEASE_LIMIT ? DRIFTING_RELEASED_BASE + DRIFTING_RELEASED_SPEED_DEPENDENT / (1f + Math.Abs(local.z)) : DRIFT_BRAKE;
+		local.x -= local.x * Math.Min(1f, drift * dt);
+		float power = passive ? 0f : (float)gas * (local.z < MOTOR_SLOW_GEAR_SPEED_LIMIT ? MOTOR_POWER_SLOW_GEAR : MOTOR_POWER) * TRACK_FRICTION_MULTIPLY;
+		local.z += (local.z < 0f ? power * MOTOR_POWER_REVERSE : power) * dt;
+		if (local.z > MAX_SPEED * Math.Max(gas, PlayerResources.MINIMUM_GAS) || passive)
+		{
+			local.z = Math.Max(0f, local.z - BRAKE_AMOUNT * dt);
+			playBrakeSound(passive ? 0f : 0.5f);
+		}
+		r.velocity = t.rotation * local;
+		r.drag = friction * TRACK_FRICTION_MULTIPLY;
+		float speedShare = Math.Min(1f, Math.Abs(local.z) / ANGULAR_DRAG_CHANGE_AREA);
+		r.angularDrag = ANGULAR_DRAG_MIN + (ANGULAR_DRAG_MAX - ANGULAR_DRAG_MIN) * (1f - speedShare) / ANGULAR_DRAG_SPAN;
+		r.angularVelocity = new Vector3(0f, (float)Math.Atan2(toTarget.x, toTarget.z) * TURN_POWER / 1000f * speedShare, 0f);
+		Vector3 p = t.position;
+		p.y = friction * (float)Math.Sin(Time.time * TRACK_BUMPS_POWER);
+		t.position = p;
+		playDriftSound(Math.Min(1f, Math.Abs(local.x) / DRIFT_GAS_EFFECT / 10f));
+		checkStuck();
 	}
 
 	public void checkStuck()
 	{
+		if (Time.time - lastTimeForStuckCheck > STUCK_DETECT_TIME)
+		{
+			stuck = !passive && (t.position - stuckCheckPosition).magnitude < STUCK_DETECT_DISTANCE;
+			stuckCheckPosition = t.position;
+			lastTimeForStuckCheck = Time.time;
+		}
 	}
 
 	public void OnCollisionEnter(Collision collisionInfo)
 	{
+		float speed = collisionInfo.relativeVelocity.magnitude;
+		if (speed > COLLISION_SOUND_VELOCITY_LIMIT && Time.time - lastCollisionTime > COLLISION_REGISTER_LIMIT)
+		{
+			lastCollisionTime = Time.time;
+			GeneralSoundEffects.playSound(collisionSounds[(int)speed % collisionSounds.Length], Math.Min(1f, speed / COLLISION_SOUND_VELOCITY_MAX_VOL));
+		}
+	}
+
+	public bool isStuck()
+	{
+		return stuck;
 	}
 }

@@ -82,9 +82,10 @@ public class GameDrawState : GameState
 
 	public override void update()
 	{
-		if (needsDrawing && Input.GetMouseButton(0))
+		bool tutorial = screen.tutorial.drawingStarted;
+		if (needsDrawing && (tutorial || Input.GetMouseButtonDown(0) || userActive && Input.GetMouseButton(0)))
 		{
-			placeDrawPosition(Input.mousePosition);
+			placeDrawPosition(tutorial ? screen.tutorial.fingerImage.transform.position : Input.mousePosition);
 		}
 		else if (userActive)
 		{
@@ -190,6 +191,7 @@ public class GameDrawState : GameState
 		screen.gui.setShowRedrawButton(false);
 		firstCheckPoint = true;
 		needsDrawing = true;
+		userActive = false;
 		currentDrawSpeed = 1f;
 	}
 

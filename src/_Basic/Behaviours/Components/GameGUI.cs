@@ -111,14 +111,21 @@ public class GameGUI : VGUISwitchObject
 
 	public void setDriveStartMode()
 	{
+		hideAll();
+		show(gameStatsLayer);
 	}
 
 	public void setDriveMode()
 	{
+		hideAll();
+		show(gameStatsLayer);
 	}
 
 	public void setAftergameMode()
 	{
+		hideAll();
+		show(resultsBGLayer);
+		show(resultsCommonLayer);
 	}
 
 	public void setServerHiscoresMode()

@@ -55,6 +55,7 @@ public class GameScreenRunner : StateMachine
 		addState(STATE_DRAW);
 		addState(STATE_DRIVE);
 		addState(STATE_RESULTS);
+		STATE_DRIVE.setNextState(STATE_RESULTS);
 	}
 
 	public void Start()
@@ -65,11 +66,18 @@ public class GameScreenRunner : StateMachine
 	public void InitRace()
 	{
 		int humans = GameData.getPlayerAmount();
-		playerResources = new PlayerResources[humans + (GameData.isComputerOpponent() || GameData.isGhostPlay() || GameData.isNetworkPlay() ? 1 : 0)];
+		HiscoreList hiscores = new HiscoreList(GameData.getSelectedLevel().sceneName);
+		PathPoint[] opponent = GameData.isComputerOpponent() ? Path.pointsFromInts(System.Array.Find(PathStorage.COMPUTER_PATHS, c => c.track == GameData.getSelectedLevel().sceneName).drive) : GameData.isGhostPlay() && hiscores.getLength() > 0 ? Path.pointsFromString(hiscores.getEntry(0).replay) : null;
+		playerResources = new PlayerResources[humans + (opponent != null ? 1 : 0)];
 		for (int i = 0; i < playerResources.Length; i++)
 		{
 			playerResources[i] = new PlayerResources(i, this, carPrototype, startPositionMarkers[i], i < humans, arrowsPrototype, arrowMaterials[i].color, playerParent);
 		}
+		if (opponent != null)
+		{
+			playerResources[humans].getPath().useSavedPath(opponent);
+		}
+		levelFrictionPixels = System.Array.ConvertAll(levelFrictionTexture.GetPixels(), c => c.r);
 		checkPoints.setListener(gameObject);
 		setDrawState();
 	}
@@ -113,6 +121,10 @@ public class GameScreenRunner : StateMachine
 
 	public void playerDrivesLap(int l)
 	{
+		if (l > currentLap)
+		{
+			setCurrentLap(l);
+		}
 	}
 
 	public void checkPointTriggered(CheckPoint cp)
@@ -159,6 +171,8 @@ public class GameScreenRunner : StateMachine
 
 	public void endTutorial()
 	{
+		tutorial.tutorialFinished = true;
+		PlayerPrefs.SetInt("tutorialFinished", 1);
 	}
 
 	public PlayerResources[] getPlayerResources()
@@ -169,5 +183,12 @@ public class GameScreenRunner : StateMachine
 	public int getCurrentLap()
 	{
 		return currentLap;
+	}
+
+	public float getFrictionAt(Vector3 pos)
+	{
+		int x = (int)((pos.x - markerLeftTop.position.x) / (markerRightBottom.position.x - markerLeftTop.position.x) * (levelFrictionTexture.width - 1));
+		int y = (int)((pos.z - markerRightBottom.position.z) / (markerLeftTop.position.z - markerRightBottom.position.z) * (levelFrictionTexture.height - 1));
+		return levelFrictionPixels[Math.Clamp(y, 0, levelFrictionTexture.height - 1) * levelFrictionTexture.width + Math.Clamp(x, 0, levelFrictionTexture.width - 1)];
 	}
 }

@@ -37,33 +37,82 @@ public class Tutorial : VGUIElement
 
 	private void Start()
 	{
+		welcomeMessage = "WELCOME! DRAW YOUR RACING LINE THROUGH THE CHECKPOINTS, LAP BY LAP.";
+		notifyMessages = new string[] { "WATCH THE FINGER DRAW THE LINE.", "NOW YOUR CAR DRIVES THE LINE YOU DREW.", "WIN GOLD MEDALS TO UNLOCK NEW TRACKS!" };
+		tutorialFinished = GameData.getSelectedLevel() != GameData.getLevels()[0] || GameData.getPlayerAmount() > 1 || PlayerPrefs.GetInt("tutorialFinished") == 1;
+		if (!tutorialFinished)
+		{
+			startTutorial();
+		}
 	}
 
 	private void Update()
 	{
+		if (!drawingStarted)
+		{
+			return;
+		}
+		Vector2 from = (Vector2)drawPath[drawPathPosition];
+		Vector2 to = (Vector2)drawPath[drawPathPosition + 1];
+		drawPathPartPosition += DRAW_SPEED * MINIMUM_SPEED * Time.deltaTime / ((Vector3)to - from).magnitude;
+		if (drawPathPartPosition >= 1f)
+		{
+			drawPathPartPosition = 0f;
+			if (++drawPathPosition == drawPath.Count - 1)
+			{
+				startTutorialDrive();
+				return;
+			}
+		}
+		Vector3 last = fingerImage.transform.position;
+		placeFinger(from + ((Vector3)to - from) * drawPathPartPosition);
+		screen.STATE_DRAW.mouseSimulator.simulateMouseDrag3DRay(last, fingerImage.transform.position);
 	}
 
 	private void placeFinger(Vector2 to)
 	{
+		fingerImage.transform.position = to;
 	}
 
 	private void placeFingerToTrack(Vector3 to)
 	{
+		placeFinger(Camera.main.WorldToScreenPoint(to));
 	}
 
 	private void startTutorial()
 	{
+		screen.gui.textNotify.show(welcomeMessage);
+		Invoke("startTutorialDraw", screen.gui.textNotify.duration);
 	}
 
 	private void startTutorialDraw()
 	{
+		drawPath = new Array();
+		for (int i = 0; i < PathStorage.TUTORIAL_PATH.Length * GameData.getLapAmount() + 2; i += 2)
+		{
+			drawPath.Add(new Vector2(PathStorage.TUTORIAL_PATH[i % PathStorage.TUTORIAL_PATH.Length], PathStorage.TUTORIAL_PATH[i % PathStorage.TUTORIAL_PATH.Length + 1]));
+		}
+		placeFinger((Vector2)drawPath[0]);
+		fingerImage.activate();
+		screen.gui.textNotify.show(notifyMessages[0]);
+		drawingStarted = true;
 	}
 
 	private void startTutorialDrive()
 	{
+		drawingStarted = false;
+		fingerImage.deactivate();
+		screen.gui.textNotify.show(notifyMessages[1]);
+		screen.startRaceCountdown();
 	}
 
 	public void showUnlockingInfo()
 	{
+		if (!unlockingInfoShown)
+		{
+			unlockingInfoShown = true;
+			screen.gui.unlockInfo.activate();
+			screen.gui.textNotify.show(notifyMessages[2]);
+		}
 	}
 }

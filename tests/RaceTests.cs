@@ -1,0 +1,92 @@
+using System.Linq;
+using UnityEngine;
+
+public class RaceTests
+{
+	static int[] loop = PathStorage.TUTORIAL_PATH;
+
+	static string line(int step) => string.Join(" ", Enumerable.Range(0, loop.Length * step + 1).Select(i => (loop[i / step * 2 % 48] * (step - i % step) + loop[(i / step * 2 + 2) % 48] * (i % step)) / step + " " + (loop[i / step * 2 % 48 + 1] * (step - i % step) + loop[(i / step * 2 + 3) % 48] * (i % step)) / step));
+
+	static GameScreenRunner race(string mode, params int[] steps)
+	{
+		Scenes.register();
+		Application.LoadLevel(GameData.MENU_SCENE_NAME);
+		Program.command("tap Players" + System.Math.Max(1, steps.Length));
+		Program.command("tap " + mode);
+		Program.command("tap Race01");
+		foreach (int step in steps)
+		{
+			Program.command("draw " + line(step));
+		}
+		Program.command("tap StartRace");
+		return Object.FindObjectOfType(typeof(GameScreenRunner)) as GameScreenRunner;
+	}
+
+	public RaceTests()
+	{
+		PlayerPrefs.DeleteAll();
+		PlayerPrefs.SetInt("tutorialFinished", 1);
+	}
+
+	[Fact]
+	public void TimeTrialRacesTheLineToATimeKeptWithItsReplayAndNoMedal()
+	{
+		GameScreenRunner runner = race("TimeTrial", 1);
+		Program.command("wait 30");
+		HiscoreEntry entry = new HiscoreList("Race01").getEntry(0);
+		Assert.Equal("Result1: " + TimeTools.formatTime(entry.value), GameObject.Find("Result1").name + ": " + GameObject.Find("Result1").GetComponent<TextMesh>().text);
+		Assert.Equal(runner.getPlayerResources()[0].getPath().getLength(), Path.pointsFromString(entry.replay).Length);
+		Assert.Equal(0, GameData.getLevels()[0].trophy);
+	}
+
+	[Theory]
+	[InlineData(1, 3)]
+	[InlineData(12, 2)]
+	public void ComputerOpponentGivesGoldWhenBeatenElseSilver(int step, int medal)
+	{
+		race("Computer", step);
+		Program.command("wait 60");
+		Assert.Equal(medal, GameData.getLevels()[0].trophy);
+	}
+
+	[Fact]
+	public void GhostRacesTheBestReplay()
+	{
+		race("TimeTrial", 1);
+		Program.command("wait 30");
+		Assert.Equal(2, race("Ghost", 1).getPlayerResources().Length);
+		Program.command("wait 30");
+		Assert.Equal(2, new HiscoreList("Race01").getLength());
+	}
+
+	[Fact]
+	public void PlayersFinishInOrderOfTheirLines()
+	{
+		race("Race01", 12, 1);
+		Program.command("wait 60");
+		Assert.StartsWith("PLAYER 2", GameObject.Find("Order1").GetComponent<TextMesh>().text);
+	}
+
+	[Fact]
+	public void TutorialDrawsAndRacesOnTheFirstTrack()
+	{
+		PlayerPrefs.DeleteAll();
+		race("TimeTrial");
+		Program.command("wait 40");
+		Assert.Equal((1, 1), (PlayerPrefs.GetInt("tutorialFinished"), new HiscoreList("Race01").getLength()));
+	}
+
+	[Fact]
+	public void StuckCarIsPutBackOnItsLine()
+	{
+		race("TimeTrial", 1);
+		Transform car = GameObject.Find("Car").transform;
+		for (float t = 0; t < 16; t += Time.deltaTime)
+		{
+			car.position = new Vector3(240, 0, 160);
+			Engine.Frame();
+		}
+		Program.command("wait 0.1");
+		Assert.True((car.position - new Vector3(240, 0, 160)).magnitude > 50);
+	}
+}
