@@ -83,8 +83,6 @@ namespace UnityEngine
 
 		public float orthographicSize;
 
-		public Vector3 WorldToScreenPoint(Vector3 p) => new Vector3((p.x - transform.position.x) * Screen.height / (orthographicSize * 2) + Screen.width / 2f, (p.z - transform.position.z) * Screen.height / (orthographicSize * 2) + Screen.height / 2f, 0);
-
 		public Ray ScreenPointToRay(Vector3 p) => new Ray(transform.position + new Vector3(p.x - Screen.width / 2f, 0, p.y - Screen.height / 2f) * (orthographicSize * 2 / Screen.height), new Vector3(0, -1, 0));
 	}
 

@@ -76,7 +76,6 @@ public class Tutorial : VGUIElement
 
 	private void placeFingerToTrack(Vector3 to)
 	{
-		placeFinger(Camera.main.WorldToScreenPoint(to));
 	}
 
 	private void startTutorial()
