@@ -21,8 +21,6 @@ namespace UnityEngine
 		public Vector3 velocity, angularVelocity;
 
 		public float drag, angularDrag;
-
-		public void AddForce(Vector3 f) => velocity += f * Time.fixedDeltaTime;
 	}
 
 	public class Collision
