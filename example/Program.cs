@@ -20,7 +20,7 @@ public static class Program
 	{
 		string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		string rest = line.Substring(Math.Min(line.Length, w.FirstOrDefault()?.Length + 1 ?? 0));
-		float[] n = w.Skip(1).Select(s => float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : 0).ToArray();
+		float[] n = w.Skip(1).Select(s => float.TryParse(s, CultureInfo.InvariantCulture, out float f) ? f : 0).ToArray();
 		switch (w.FirstOrDefault())
 		{
 			case "tap":

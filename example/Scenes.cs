@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -53,7 +52,7 @@ public static class Scenes
 		{
 			foreach (FieldInfo f in c.GetType().GetFields().Where(f => f.FieldType.IsSubclassOf(typeof(UnityEngine.Object)) && !f.FieldType.IsSubclassOf(typeof(Component)) && f.FieldType != typeof(GameObject) && f.GetValue(c) == null))
 			{
-				f.SetValue(c, Activator.CreateInstance(f.FieldType));
+				f.SetValue(c, System.Activator.CreateInstance(f.FieldType));
 			}
 		}
 	}
@@ -63,23 +62,34 @@ public static class Scenes
 		VGUITextList l = add<VGUITextList>(name, parent);
 		for (int i = 1; i <= lines; i++)
 		{
-			GameObject line = obj(name + i, l);
-			line.AddComponent<TextMesh>();
-			line.AddComponent<VGUITextListLine>().textObject = line.AddComponent<VGUIText>();
+			VGUIText line = text(name + i, l);
+			line.gameObject.AddComponent<VGUITextListLine>().textObject = line;
 		}
 		return l;
 	}
-
-	static VGUINotify notify(string name, object parent) => notify<VGUINotify>(name, parent);
 
 	static T notify<T>(string name, object parent) where T : VGUINotify
 	{
 		T n = add<T>(name, parent);
 		n.gameObject.AddComponent<Animation>();
 		n.invokeObject = n.gameObject;
-		n.invokeMethod = "";
 		n.duration = 2;
 		return n;
+	}
+
+	static VGUIImages medal(object parent)
+	{
+		VGUIImages m = add<VGUIImages>("Medal", parent);
+		m.rend = m.renderer;
+		m.images = new[] { new Material(), new Material(), new Material(), new Material() };
+		return m;
+	}
+
+	static void sounds<T>() where T : GeneralSoundEffects
+	{
+		T s = obj("Sounds", null).AddComponent<T>();
+		s.oneShotSoundAmount = 4;
+		s.playVolume = 1;
 	}
 
 	static void race()
@@ -106,15 +116,13 @@ public static class Scenes
 		touch.markerLeftTop = obj("MarkerLeftTop", null).transform;
 		touch.markerLeftTop.position = new Vector3(0, 0, 320);
 		GameObject arrow = obj("Arrow", null);
-		arrow.AddComponent<Renderer>().material = new Material();
+		arrow.AddComponent<Renderer>();
 		arrow.active = false;
 		ObjectQueue arrows = obj("Arrows", null).AddComponent<ObjectQueue>();
 		arrows.pathObjectPrototype = arrow;
 		arrows.alphaArrowAmountAtStart = arrows.alphaArrowAmountAtEnd = 10;
 		arrows.gameObject.active = false;
-		SoundEffects sounds = obj("Sounds", null).AddComponent<SoundEffects>();
-		sounds.oneShotSoundAmount = 4;
-		sounds.playVolume = 1;
+		sounds<SoundEffects>();
 		GameObject notifies = obj("Notifies", null);
 		Tutorial tutorial = obj("Tutorial", null).AddComponent<Tutorial>();
 		tutorial.fingerImage = add<VGUIImage>("Finger", tutorial);
@@ -130,10 +138,10 @@ public static class Scenes
 		gui.redrawButton = button("Redraw", gui.gameDrawStatsLayer, gui.gameObject, "redraw");
 		gui.startRaceLayer = obj("StartRaceLayer", gui);
 		button("StartRace", gui.startRaceLayer, gui.gameObject, "startRaceCountdown");
-		gui.drawNotifys = Enumerable.Range(1, 4).Select(i => notify("DrawPlayer" + i, notifies)).ToArray();
-		gui.invalidLapNotify = notify("InvalidLap", notifies);
-		gui.tooLongPathNotify = notify("TooLongPath", notifies);
-		gui.startLightNotify = notify("StartLight", notifies);
+		gui.drawNotifys = Enumerable.Range(1, 4).Select(i => notify<VGUINotify>("DrawPlayer" + i, notifies)).ToArray();
+		gui.invalidLapNotify = notify<VGUINotify>("InvalidLap", notifies);
+		gui.tooLongPathNotify = notify<VGUINotify>("TooLongPath", notifies);
+		gui.startLightNotify = notify<VGUINotify>("StartLight", notifies);
 		gui.startLightNotify.invokeObject = gui.gameObject;
 		gui.startLightNotify.invokeMethod = "startRace";
 		gui.textNotify = notify<VGUITextNotify>("Message", notifies);
@@ -142,25 +150,19 @@ public static class Scenes
 		gui.unlockInfo.gameObject.active = false;
 		gui.resultsBGLayer = obj("ResultsBackground", gui);
 		gui.resultsCommonLayer = obj("ResultsLayer", gui);
-		gui.replayButton = button("Replay", gui.resultsCommonLayer, gui.gameObject, "replay");
+		button("Replay", gui.resultsCommonLayer, gui.gameObject, "replay");
 		button("Menu", gui.resultsCommonLayer, gui.gameObject, "endGame");
 		gui.singleplayerResultsLayer = obj("SingleResults", gui);
 		gui.singleplayerResultList = list("Result", gui.singleplayerResultsLayer, 1);
 		gui.hiscoreTextList = list("Hiscore", gui.singleplayerResultsLayer, 5);
-		gui.medalImages = add<VGUIImages>("Medal", gui.singleplayerResultsLayer);
-		gui.medalImages.rend = gui.medalImages.renderer;
-		gui.medalImages.images = new[] { new Material(), new Material(), new Material(), new Material() };
+		gui.medalImages = medal(gui.singleplayerResultsLayer);
 		gui.multiplayerResultsLayer = obj("MultiResults", gui);
 		gui.multiplayerResultList = list("Order", gui.multiplayerResultsLayer, 4);
 		gui.firstActiveObject = gui.gameStatsLayer;
 		Car car = obj("Car", null).AddComponent<Car>();
 		car.gameObject.AddComponent<Rigidbody>();
 		car.gameObject.AddComponent<SphereCollider>().radius = 8;
-		car.bodyObjects = Enumerable.Range(0, 4).Select(i => obj("Body" + i, car)).ToArray();
-		foreach (GameObject body in car.bodyObjects)
-		{
-			body.AddComponent<Renderer>();
-		}
+		car.bodyObjects = Enumerable.Range(0, 4).Select(i => obj("Body" + i, car).AddComponent<Renderer>().gameObject).ToArray();
 		car.collisionSounds = new[] { new AudioClip() };
 		car.gameObject.active = false;
 		GameScreenRunner runner = gui.runner = runnerObject.AddComponent<GameScreenRunner>();
@@ -176,12 +178,13 @@ public static class Scenes
 		runner.levelFrictionTexture = new Texture2D(48, 32);
 		runner.arrowsPrototype = arrows;
 		runner.arrowMaterials = Enumerable.Range(0, 4).Select(i => new Material()).ToArray();
-		runner.startPositionMarkers = Enumerable.Range(0, 4).Select(i => obj("Start" + i, null).transform).ToArray();
-		for (int i = 0; i < 4; i++)
+		runner.startPositionMarkers = Enumerable.Range(0, 4).Select(i =>
 		{
-			runner.startPositionMarkers[i].position = new Vector3(215 - 20 * (i / 2), 0, 42 + 16 * (i % 2));
-			runner.startPositionMarkers[i].rotation = Quaternion.Euler(new Vector3(0, 90, 0));
-		}
+			Transform t = obj("Start" + i, null).transform;
+			t.position = new Vector3(215 - 20 * (i / 2), 0, 42 + 16 * (i % 2));
+			t.rotation = Quaternion.Euler(new Vector3(0, 90, 0));
+			return t;
+		}).ToArray();
 		runner.STATE_DRAW = new GameDrawState { mouseSimulator = touch, drawAudioSource = runnerObject.AddComponent<AudioSource>() };
 		runner.STATE_DRIVE = new GameDriveState();
 		runner.STATE_RESULTS = new GameResultsState();
@@ -213,9 +216,7 @@ public static class Scenes
 			LevelButton b = button<LevelButton>(l.sceneName, scroller, root, "setTrack", i);
 			b.transform.localPosition = new Vector3(i / 15 * 480 + i % 5 * 90, i / 5 % 3 * 90, 0);
 			b.lockedElement = add<VGUIElement>("Locked", b);
-			b.medalImages = add<VGUIImages>("Medal", b);
-			b.medalImages.rend = b.medalImages.renderer;
-			b.medalImages.images = new[] { new Material(), new Material(), new Material(), new Material() };
+			b.medalImages = medal(b);
 			b.levelLaps = text("Laps", b);
 			b.levelName = text("Name", b);
 			b.levelPercentage = text("Percentage", b);
@@ -239,9 +240,7 @@ public static class Scenes
 		{
 			button("Back", menu, root, "gotoMainMenu");
 		}
-		GeneralSoundEffects sounds = obj("Sounds", null).AddComponent<GeneralSoundEffects>();
-		sounds.oneShotSoundAmount = 4;
-		sounds.playVolume = 1;
+		sounds<GeneralSoundEffects>();
 		GameObject music = obj("Music", null);
 		music.AddComponent<AudioSource>();
 		music.AddComponent<BGMusicPlayer>();

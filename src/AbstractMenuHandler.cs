@@ -12,7 +12,6 @@ public class AbstractMenuHandler : MonoBehaviour
 
 	public void Awake()
 	{
-		inEpilog = false;
 	}
 
 	public virtual void onShow()
@@ -30,7 +29,6 @@ public class AbstractMenuHandler : MonoBehaviour
 
 	public void startSelectedEpilog()
 	{
-		inEpilog = true;
 		Invoke("onSelected", (float)epilogTime);
 	}
 

@@ -9,7 +9,6 @@ public class VGUITextListLine : VGUIElement
 
 	public VGUITextListLine(int index)
 	{
-		this.index = index;
 	}
 
 	public void setText(string to)

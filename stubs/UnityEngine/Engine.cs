@@ -1,10 +1,12 @@
-// Stand-in for Unity: the frame loop that the host runs, simulated time, level loading, input and prefs.
+// Stand-in for Unity: the frame loop that the host runs, simulated time, level loading, input, prefs and plain physics.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.Json;
+using N = System.Numerics;
 
 namespace UnityEngine
 {
@@ -37,17 +39,12 @@ namespace UnityEngine
 			woken.ForEach(c => c.invokeHook("Awake"));
 		}
 
-		private static Dictionary<(Type, string), MethodInfo> hooks = new Dictionary<(Type, string), MethodInfo>();
-
 		internal static void invokeHook(this Component c, string method)
 		{
-			if (!hooks.TryGetValue((c.GetType(), method), out MethodInfo m))
+			MethodInfo m = null;
+			for (Type t = c.GetType(); t != null && m == null; t = t.BaseType)
 			{
-				for (Type t = c.GetType(); t != null && m == null; t = t.BaseType)
-				{
-					m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, Type.EmptyTypes);
-				}
-				hooks[(c.GetType(), method)] = m;
+				m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, Type.EmptyTypes);
 			}
 			m?.Invoke(c, null);
 		}
@@ -103,8 +100,6 @@ namespace UnityEngine
 		public static float time;
 
 		public static float deltaTime = 0.02f;
-
-		public static float fixedDeltaTime = 0.02f;
 	}
 
 	public static class Application
@@ -170,13 +165,13 @@ namespace UnityEngine
 
 		public static void SetInt(string key, int value) => SetString(key, value.ToString());
 
-		public static void SetFloat(string key, float value) => SetString(key, value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+		public static void SetFloat(string key, float value) => SetString(key, value.ToString(CultureInfo.InvariantCulture));
 
 		public static string GetString(string key, string d = "") => prefs.TryGetValue(key, out string v) ? v : d;
 
 		public static int GetInt(string key, int d = 0) => int.TryParse(GetString(key), out int v) ? v : d;
 
-		public static float GetFloat(string key, float d = 0) => float.TryParse(GetString(key), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float v) ? v : d;
+		public static float GetFloat(string key, float d = 0) => float.TryParse(GetString(key), CultureInfo.InvariantCulture, out float v) ? v : d;
 
 		public static bool HasKey(string key) => prefs.ContainsKey(key);
 
@@ -190,6 +185,83 @@ namespace UnityEngine
 		{
 			prefs.Clear();
 			save();
+		}
+	}
+
+	public class BoxCollider : Collider
+	{
+		public Vector3 center, size;
+	}
+
+	public class SphereCollider : Collider
+	{
+		public float radius;
+	}
+
+	public class Rigidbody : Component
+	{
+		public Vector3 velocity, angularVelocity;
+
+		public float drag, angularDrag;
+	}
+
+	public class Collision
+	{
+		public Vector3 relativeVelocity;
+	}
+
+	public struct RaycastHit
+	{
+		public Vector3 point;
+
+		public Collider collider;
+	}
+
+	public static class Physics
+	{
+		public static RaycastHit[] RaycastAll(Ray ray, float distance, int layerMask) => Engine.objects.Where(o => o.active && (layerMask & 1 << o.layer) != 0).SelectMany(o => o.components.OfType<BoxCollider>()).Select(c => (c, t: cast(c, ray))).Where(h => h.t >= 0 && h.t <= distance).OrderBy(h => h.t).Select(h => new RaycastHit { collider = h.c, point = ray.GetPoint(h.t) }).ToArray();
+
+		private static HashSet<(Collider, Collider)> ignored = new HashSet<(Collider, Collider)>(), touching = new HashSet<(Collider, Collider)>();
+
+		public static void IgnoreCollision(Collider a, Collider b)
+		{
+			ignored.Add((a, b));
+			ignored.Add((b, a));
+		}
+
+		internal static void step()
+		{
+			float dt = Time.deltaTime;
+			Rigidbody[] bodies = Engine.objects.Where(o => o.active).SelectMany(o => o.components.OfType<Rigidbody>()).ToArray();
+			foreach (Rigidbody r in bodies)
+			{
+				r.velocity = r.velocity * Math.Max(0, 1 - r.drag * dt);
+				r.angularVelocity = r.angularVelocity * Math.Max(0, 1 - r.angularDrag * dt);
+				r.transform.position += r.velocity * dt;
+				r.transform.rotation = Quaternion.Euler(r.angularVelocity * (dt * 57.29578f)) * r.transform.rotation;
+			}
+			foreach (Rigidbody a in bodies)
+			{
+				foreach (Rigidbody b in bodies)
+				{
+					var pair = (a.GetComponent<SphereCollider>() as Collider, b.GetComponent<SphereCollider>() as Collider);
+					if (a == b || ignored.Contains(pair) || (a.transform.position - b.transform.position).magnitude > ((SphereCollider)pair.Item1).radius + ((SphereCollider)pair.Item2).radius)
+					{
+						touching.Remove(pair);
+					}
+					else if (touching.Add(pair))
+					{
+						a.SendMessage("OnCollisionEnter", new Collision { relativeVelocity = b.velocity - a.velocity });
+					}
+				}
+			}
+		}
+
+		private static float cast(BoxCollider c, Ray r)
+		{
+			N.Vector3 o = (r.origin - c.transform.position - c.center).n, a = (c.size.n / -2 - o) / r.direction.n, b = (c.size.n / 2 - o) / r.direction.n, lo = N.Vector3.Min(a, b), hi = N.Vector3.Max(a, b);
+			float near = Math.Max(lo.X, Math.Max(lo.Y, lo.Z));
+			return near <= Math.Min(hi.X, Math.Min(hi.Y, hi.Z)) ? near : -1;
 		}
 	}
 }

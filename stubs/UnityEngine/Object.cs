@@ -11,21 +11,14 @@ namespace UnityEngine
 	{
 		public string name;
 
-		public static void Destroy(Object o)
+		public static void Destroy(GameObject go)
 		{
-			if (o is GameObject go)
+			go.destroyed = true;
+			Engine.objects.Remove(go);
+			go.transform.parent = null;
+			foreach (Transform c in go.transform.children.ToArray())
 			{
-				go.destroyed = true;
-				Engine.objects.Remove(go);
-				go.transform.parent = null;
-				foreach (Transform c in go.transform.children.ToArray())
-				{
-					Destroy(c.gameObject);
-				}
-			}
-			else if (o is Component c)
-			{
-				c.gameObject.components.Remove(c);
+				Destroy(c.gameObject);
 			}
 		}
 

@@ -33,14 +33,12 @@ public class HiscoreEntry
 
 	public void saveToPrefs(string levelName, int index)
 	{
-		this.levelName = levelName;
-		this.index = index;
 		PlayerPrefs.SetString(HiscoreList.PREFS_FIXED_PREFIX + HiscoreList.PREFS_FIXED_VERSION + levelName + index, name + "\t" + value + "\t" + avatarIndex + "\t" + creationTime + "\t" + replay);
 	}
 
 	public static HiscoreEntry readFromPrefs(string levelName, int index)
 	{
 		string[] v = PlayerPrefs.GetString(HiscoreList.PREFS_FIXED_PREFIX + HiscoreList.PREFS_FIXED_VERSION + levelName + index, null)?.Split('\t');
-		return v == null ? null : new HiscoreEntry { name = v[0], value = float.Parse(v[1]), avatarIndex = int.Parse(v[2]), creationTime = double.Parse(v[3]), replay = v[4], levelName = levelName, index = index };
+		return v == null ? null : new HiscoreEntry { name = v[0], value = float.Parse(v[1]), avatarIndex = int.Parse(v[2]), creationTime = double.Parse(v[3]), replay = v[4] };
 	}
 }

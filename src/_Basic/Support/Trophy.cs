@@ -18,7 +18,6 @@ public class Trophy
 	{
 		this.name = name;
 		this.value = value;
-		time = DateTime.Now.Ticks;
 	}
 
 	private Trophy()

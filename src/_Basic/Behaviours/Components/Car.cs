@@ -148,7 +148,6 @@ public class Car : MonoBehaviour
 
 	public void setBody(int to)
 	{
-		bodyIndex = to;
 		for (int i = 0; i < bodyObjects.Length; i++)
 		{
 			bodyObjects[i].active = i == to;

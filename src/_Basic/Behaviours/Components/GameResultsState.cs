@@ -36,14 +36,14 @@ public class GameResultsState : GameState
 		PlayerResources[] pr = screen.getPlayerResources();
 		LevelData level = GameData.getSelectedLevel();
 		LevelData[] levels = GameData.getLevels();
-		int nextGroup = System.Math.Min((System.Array.IndexOf(levels, level) / GameData.LEVEL_GROUP_SIZE + 1) * GameData.LEVEL_GROUP_SIZE, levels.Length - 1);
+		int nextGroup = Math.Min((System.Array.IndexOf(levels, level) / GameData.LEVEL_GROUP_SIZE + 1) * GameData.LEVEL_GROUP_SIZE, levels.Length - 1);
 		bool locked = levels[nextGroup].locked;
 		float time = pr[0].getTime();
 		screen.gui.show(screen.gui.singleplayerResultsLayer);
-		screen.gui.singleplayerResultList.setAllTexts(new string[] { TimeTools.formatTime(time) });
+		screen.gui.singleplayerResultList.setAllTexts(new[] { TimeTools.formatTime(time) });
 		if (pr.Length > 1)
 		{
-			int medal = 3 - System.Math.Min(System.Array.FindAll(pr, p => p.getTime() < time).Length, 2);
+			int medal = 3 - Math.Min(System.Array.FindAll(pr, p => p.getTime() < time).Length, 2);
 			screen.gui.medalImages.setImage(medal);
 			GameData.setTrophyForLevel(level, medal);
 		}

@@ -187,8 +187,9 @@ public class GameScreenRunner : StateMachine
 
 	public float getFrictionAt(Vector3 pos)
 	{
-		int x = (int)((pos.x - markerLeftTop.position.x) / (markerRightBottom.position.x - markerLeftTop.position.x) * (levelFrictionTexture.width - 1));
-		int y = (int)((pos.z - markerRightBottom.position.z) / (markerLeftTop.position.z - markerRightBottom.position.z) * (levelFrictionTexture.height - 1));
-		return levelFrictionPixels[Math.Clamp(y, 0, levelFrictionTexture.height - 1) * levelFrictionTexture.width + Math.Clamp(x, 0, levelFrictionTexture.width - 1)];
+		Vector3 a = markerLeftTop.position, b = markerRightBottom.position;
+		int w = levelFrictionTexture.width, h = levelFrictionTexture.height;
+		int x = (int)((pos.x - a.x) / (b.x - a.x) * (w - 1)), y = (int)((pos.z - b.z) / (a.z - b.z) * (h - 1));
+		return levelFrictionPixels[Math.Clamp(y, 0, h - 1) * w + Math.Clamp(x, 0, w - 1)];
 	}
 }

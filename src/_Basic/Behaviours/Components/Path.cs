@@ -34,7 +34,6 @@ public class Path
 
 	public Path(GameScreenRunner runner, bool useArrows, ObjectQueue arrowProto, Color arrowColor)
 	{
-		this.runner = runner;
 		this.useArrows = useArrows;
 		this.arrowColor = arrowColor;
 		arrows = UnityEngine.Object.Instantiate(arrowProto);

@@ -42,7 +42,6 @@ public class PlayerResources
 	{
 		this.index = index;
 		this.runner = runner;
-		this.carProto = carProto;
 		startPosition = start;
 		carParent = parent;
 		path = new Path(runner, useArrows, arrowProto, arrowColor);

@@ -38,7 +38,7 @@ public class Tutorial : VGUIElement
 	private void Start()
 	{
 		welcomeMessage = "WELCOME! DRAW YOUR RACING LINE THROUGH THE CHECKPOINTS, LAP BY LAP.";
-		notifyMessages = new string[] { "WATCH THE FINGER DRAW THE LINE.", "NOW YOUR CAR DRIVES THE LINE YOU DREW.", "WIN GOLD MEDALS TO UNLOCK NEW TRACKS!" };
+		notifyMessages = new[] { "WATCH THE FINGER DRAW THE LINE.", "NOW YOUR CAR DRIVES THE LINE YOU DREW.", "WIN GOLD MEDALS TO UNLOCK NEW TRACKS!" };
 		tutorialFinished = GameData.getSelectedLevel() != GameData.getLevels()[0] || GameData.getPlayerAmount() > 1 || PlayerPrefs.GetInt("tutorialFinished") == 1;
 		if (!tutorialFinished)
 		{
@@ -86,10 +86,11 @@ public class Tutorial : VGUIElement
 
 	private void startTutorialDraw()
 	{
+		int[] p = PathStorage.TUTORIAL_PATH;
 		drawPath = new Array();
-		for (int i = 0; i < PathStorage.TUTORIAL_PATH.Length * GameData.getLapAmount() + 2; i += 2)
+		for (int i = 0; i < p.Length * GameData.getLapAmount() + 2; i += 2)
 		{
-			drawPath.Add(new Vector2(PathStorage.TUTORIAL_PATH[i % PathStorage.TUTORIAL_PATH.Length], PathStorage.TUTORIAL_PATH[i % PathStorage.TUTORIAL_PATH.Length + 1]));
+			drawPath.Add(new Vector2(p[i % p.Length], p[i % p.Length + 1]));
 		}
 		placeFinger((Vector2)drawPath[0]);
 		fingerImage.activate();
