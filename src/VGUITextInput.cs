@@ -28,7 +28,7 @@ public class VGUITextInput : VGUIButton
 
 	public void Start()
 	{
-		if (saveToPrefs)
+		if (saveToPrefs && PlayerPrefs.HasKey(prefsName))
 		{
 			setText(PlayerPrefs.GetString(prefsName));
 		}

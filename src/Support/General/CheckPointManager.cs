@@ -102,6 +102,10 @@ public class CheckPointManager : CheckPointListener
 		else if (index != nextCheckPointIndex)
 		{
 			cp.reset();
+			if (index > nextCheckPointIndex)
+			{
+				nextCheckPointIndex = checkPoints.Length;
+			}
 		}
 		else
 		{

@@ -82,7 +82,7 @@ public class GameDriveState : GameState
 	public void playerFinished(PlayerResources pr)
 	{
 		GeneralSoundEffects.playSound(driveGoalSound);
-		if (System.Array.TrueForAll(playerResources, p => !p.isDriving() || p.getIndex() >= GameData.getPlayerAmount()))
+		if (racing && System.Array.TrueForAll(playerResources, p => !p.isDriving() || p.getIndex() >= GameData.getPlayerAmount()))
 		{
 			racing = false;
 			endTime = Time.time;

@@ -28,7 +28,10 @@ public class GameResultsState : GameState
 		{
 			createMultiplayerResults();
 		}
-		screen.endTutorial();
+		if (!screen.tutorial.tutorialFinished)
+		{
+			screen.endTutorial();
+		}
 	}
 
 	private void createSingleplayerResults()

@@ -38,7 +38,10 @@ public class MenuManager : VGUISwitchObject
 		base.Awake();
 		GameData.refreshLevelTrophys();
 		refreshLevelButtons();
-		developerButton.setActive(GameData.DEVELOPER_MODE);
+		if (!GameData.DEVELOPER_MODE)
+		{
+			Destroy(developerButton.gameObject);
+		}
 	}
 
 	public void setPlayerAmount(int to)

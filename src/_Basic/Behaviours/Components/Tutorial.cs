@@ -58,6 +58,7 @@ public class Tutorial : VGUIElement
 		if (drawPathPartPosition >= 1f)
 		{
 			drawPathPartPosition = 0f;
+			from = to;
 			if (++drawPathPosition == drawPath.Count - 1)
 			{
 				startTutorialDrive();
