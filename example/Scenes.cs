@@ -156,6 +156,16 @@ public static class Scenes
 		gui.singleplayerResultList = list("Result", gui.singleplayerResultsLayer, 1);
 		gui.hiscoreTextList = list("Hiscore", gui.singleplayerResultsLayer, 5);
 		gui.medalImages = medal(gui.singleplayerResultsLayer);
+		gui.serverResultsLayer = obj("ServerResults", gui);
+		gui.serverResultList = list("ServerResult", gui.serverResultsLayer, 5);
+		gui.serverCountryList = list("ServerCountry", gui.serverResultsLayer, 5);
+		gui.serverPosText = text("ServerPosition", gui.serverResultsLayer);
+		gui.serverPercentageText = text("ServerPercentage", gui.serverResultsLayer);
+		gui.serverLeagueText = text("ServerLeague", gui.serverResultsLayer);
+		gui.serverLeagueFlag = add<VGUIImage>("LeagueFlag", gui.serverResultsLayer);
+		gui.serverErrorLayer = add<VGUIElement>("NetError", gui).gameObject;
+		gui.serverConnectIndicator = add<VGUIElement>("Connecting", gui);
+		gui.countryFlags = gui.gameObject.AddComponent<CountryFlags>();
 		gui.multiplayerResultsLayer = obj("MultiResults", gui);
 		gui.multiplayerResultList = list("Order", gui.multiplayerResultsLayer, 4);
 		gui.firstActiveObject = gui.gameStatsLayer;
@@ -187,7 +197,8 @@ public static class Scenes
 		}).ToArray();
 		runner.STATE_DRAW = new GameDrawState { mouseSimulator = touch, drawAudioSource = runnerObject.AddComponent<AudioSource>() };
 		runner.STATE_DRIVE = new GameDriveState();
-		runner.STATE_RESULTS = new GameResultsState();
+		runner.STATE_RESULTS = new GameResultsState { netScores = obj("Net", null).AddComponent<NetworkHiscores>() };
+		runner.STATE_RESULTS.netScores.locationTool = runner.STATE_RESULTS.netScores.gameObject.AddComponent<GPSLocationTool>();
 		fill();
 	}
 

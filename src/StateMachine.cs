@@ -8,12 +8,12 @@ public class StateMachine : MonoBehaviour
 
 	public void update()
 	{
-		currentState.update();
+		currentState?.update();
 	}
 
 	public void fixedUpdate()
 	{
-		currentState.fixedUpdate();
+		currentState?.fixedUpdate();
 	}
 
 	public void addState(State s)

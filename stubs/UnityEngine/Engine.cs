@@ -1,5 +1,6 @@
 // Stand-in for Unity: the frame loop that the host runs, simulated time, level loading, input, prefs and plain physics.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -15,6 +16,8 @@ namespace UnityEngine
 		public static List<GameObject> objects = new List<GameObject>();
 
 		private static List<Component> pendingAwake;
+
+		internal static List<IEnumerator> routines = new List<IEnumerator>();
 
 		internal static List<(MonoBehaviour b, string m, float at)> invokes = new List<(MonoBehaviour, string, float)>();
 
@@ -81,6 +84,10 @@ namespace UnityEngine
 				{
 					i.b.invokeHook(i.m);
 				}
+			}
+			foreach (IEnumerator r in routines.ToArray().Where(r => !r.MoveNext()))
+			{
+				routines.Remove(r);
 			}
 			call("OnGUI");
 			Input.lastButton = Input.button;

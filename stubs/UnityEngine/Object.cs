@@ -1,5 +1,6 @@
 // Stand-in for Unity: objects, components and the transform hierarchy, plain.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -121,6 +122,14 @@ namespace UnityEngine
 		public void Invoke(string method, float time) => Engine.invokes.Add((this, method, Time.time + time));
 
 		public void CancelInvoke(string method) => Engine.invokes.RemoveAll(i => i.b == this && i.m == method);
+
+		public void StartCoroutine(IEnumerator routine)
+		{
+			if (routine.MoveNext())
+			{
+				Engine.routines.Add(routine);
+			}
+		}
 	}
 
 	public class GameObject : Object

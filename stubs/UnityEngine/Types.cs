@@ -1,6 +1,8 @@
-// Stand-in for Unity: values, assets, components and devices that the game names, plain (nothing is drawn or played).
+// Stand-in for Unity: values, assets, components, devices and web requests that the game names, plain (nothing is drawn or played, no art is loaded, the location service is off unless the host turns it on).
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net.Http;
 using N = System.Numerics;
 
 namespace UnityEngine
@@ -189,6 +191,33 @@ namespace UnityEngine
 
 	public class WWWForm
 	{
+		internal Dictionary<string, string> fields = new Dictionary<string, string>();
+
+		public void AddField(string name, string value) => fields[name] = value;
+	}
+
+	public class WWW
+	{
+		public string text, error;
+
+		public bool isDone = true;
+
+		public WWW(string url, WWWForm form)
+		{
+			try
+			{
+				text = new HttpClient().PostAsync(url, new FormUrlEncodedContent(form.fields)).Result.EnsureSuccessStatusCode().Content.ReadAsStringAsync().Result;
+			}
+			catch (Exception e)
+			{
+				error = e.Message;
+			}
+		}
+	}
+
+	public static class Resources
+	{
+		public static Object Load(string path) => null;
 	}
 
 	public class iPhoneKeyboard
@@ -266,6 +295,29 @@ namespace UnityEngine
 		public static iPhoneScreenOrientation screenOrientation;
 
 		public static bool screenCanDarken;
+
+		public static LocationServiceStatus locationServiceStatus;
+
+		public static void StartLocationServiceUpdates()
+		{
+		}
+	}
+
+	public enum LocationServiceStatus
+	{
+		Stopped,
+		Initializing,
+		Running
+	}
+
+	public struct LocationInfo
+	{
+		public float latitude, longitude, altitude;
+	}
+
+	public static class iPhoneInput
+	{
+		public static LocationInfo lastLocation;
 	}
 }
 

@@ -16,5 +16,17 @@ public class CountryFlags : MonoBehaviour
 
 	public void startNewFlagSet()
 	{
+		nextMaterialIndex = 0;
+	}
+
+	public Material getFlag(string code)
+	{
+		Texture tex = (Texture)Resources.Load(materialTexturePrefix + code + materialTextureSuffix);
+		if (tex == null)
+		{
+			return notFoundMaterial;
+		}
+		materials[nextMaterialIndex].mainTexture = tex;
+		return materials[nextMaterialIndex++];
 	}
 }

@@ -130,14 +130,29 @@ public class GameGUI : VGUISwitchObject
 
 	public void setServerHiscoresMode()
 	{
+		hide(serverConnectIndicator);
+		show(serverResultsLayer);
 	}
 
 	public void setServerErrorMode()
 	{
+		hide(serverConnectIndicator);
+		show(serverErrorLayer);
 	}
 
 	public void fillServerScores(NetworkHiscores netScores)
 	{
+		countryFlags.startNewFlagSet();
+		serverLeagueFlag.setMaterial(countryFlags.getFlag(netScores.getLeagueCountryCode()));
+		foreach (string code in netScores.getCountryCodeList())
+		{
+			countryFlags.getFlag(code);
+		}
+		serverResultList.setAllTexts(netScores.getHiscoreList());
+		serverCountryList.setAllTexts(netScores.getCountryCodeList());
+		serverPosText.setText(netScores.getTotalPosition() + ". / " + netScores.getListPosition() + ".");
+		serverPercentageText.setText((int)netScores.getWinPercentage() + "%");
+		serverLeagueText.setText(netScores.getLeague());
 	}
 
 	public void Update()
@@ -158,6 +173,7 @@ public class GameGUI : VGUISwitchObject
 
 	public void showServerConnectInfo()
 	{
+		show(serverConnectIndicator);
 	}
 
 	public void endGame()

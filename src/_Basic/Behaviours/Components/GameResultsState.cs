@@ -23,6 +23,10 @@ public class GameResultsState : GameState
 		if (GameData.getPlayerAmount() == 1)
 		{
 			createSingleplayerResults();
+			if (GameData.isNetworkPlay())
+			{
+				submitBestScoreToServer();
+			}
 		}
 		else
 		{
@@ -79,9 +83,24 @@ public class GameResultsState : GameState
 
 	public override void update()
 	{
+		if (netScores.isReplyReady())
+		{
+			netScores.reset();
+			screen.gui.setServerHiscoresMode();
+			screen.gui.fillServerScores(netScores);
+			GameData.setNetPercentageForLevel(GameData.getSelectedLevel(), netScores.getWinPercentage());
+		}
+		else if (netScores.isNetError())
+		{
+			netScores.reset();
+			screen.gui.setServerErrorMode();
+		}
 	}
 
 	public void submitBestScoreToServer()
 	{
+		PlayerResources pr = screen.getPlayerResources()[0];
+		screen.gui.showServerConnectInfo();
+		netScores.requestSubmit(pr.getTime(), pr.getPath().getPathAsString());
 	}
 }

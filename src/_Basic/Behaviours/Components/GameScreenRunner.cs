@@ -60,14 +60,24 @@ public class GameScreenRunner : StateMachine
 
 	public void Start()
 	{
-		InitRace();
+		waitingForNetLine = GameData.isNetworkPlay();
+		if (waitingForNetLine)
+		{
+			HiscoreList hiscores = new HiscoreList(GameData.getSelectedLevel().sceneName);
+			gui.showServerConnectInfo();
+			STATE_RESULTS.netScores.requestGetLine(GameData.getSelectedLevel().sceneName, hiscores.getLength() > 0 ? hiscores.getEntry(0).value : 0f);
+		}
+		else
+		{
+			InitRace();
+		}
 	}
 
 	public void InitRace()
 	{
 		int humans = GameData.getPlayerAmount();
 		HiscoreList hiscores = new HiscoreList(GameData.getSelectedLevel().sceneName);
-		PathPoint[] opponent = GameData.isComputerOpponent() ? Path.pointsFromInts(System.Array.Find(PathStorage.COMPUTER_PATHS, c => c.track == GameData.getSelectedLevel().sceneName).drive) : GameData.isGhostPlay() && hiscores.getLength() > 0 ? Path.pointsFromString(hiscores.getEntry(0).replay) : null;
+		PathPoint[] opponent = GameData.isComputerOpponent() ? Path.pointsFromInts(System.Array.Find(PathStorage.COMPUTER_PATHS, c => c.track == GameData.getSelectedLevel().sceneName).drive) : GameData.isGhostPlay() && hiscores.getLength() > 0 ? Path.pointsFromString(hiscores.getEntry(0).replay) : GameData.isNetworkPlay() && STATE_RESULTS.netScores.getRacingLine() != null ? Path.pointsFromString(STATE_RESULTS.netScores.getRacingLine()) : null;
 		playerResources = new PlayerResources[humans + (opponent != null ? 1 : 0)];
 		for (int i = 0; i < playerResources.Length; i++)
 		{
@@ -99,6 +109,11 @@ public class GameScreenRunner : StateMachine
 
 	public void Update()
 	{
+		if (waitingForNetLine && (STATE_RESULTS.netScores.isReplyReady() || STATE_RESULTS.netScores.isNetError()))
+		{
+			waitingForNetLine = false;
+			InitRace();
+		}
 		update();
 	}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using UnityEngine;
 
 [Serializable]
@@ -54,45 +55,158 @@ public class NetworkHiscores : MonoBehaviour
 
 	public void Awake()
 	{
+		reset();
 	}
 
 	public void requestSubmit(float time, string racingLine)
 	{
+		initRequest();
+		form.AddField("track", GameData.getSelectedLevel().sceneName);
+		form.AddField("time", time.ToString());
+		form.AddField("line", racingLine);
+		prepareRequest(form, "parseSubmitResult");
 	}
 
 	private void parseSubmitResult(string from)
 	{
+		string[] lines = from.Split('\n');
+		string[] v = lines[0].Split('\t');
+		totalPosition = int.Parse(v[0]);
+		listPosition = int.Parse(v[1]);
+		winPercentage = float.Parse(v[2]);
+		league = v[3];
+		leagueCountryCode = v[4];
+		hiscoreList = lines[1].Split('\t');
+		countryCodeList = lines[2].Split('\t');
 	}
 
 	public void requestGetLine(string scene, float bestTime)
 	{
+		initRequest();
+		form.AddField("track", scene);
+		form.AddField("besttime", bestTime.ToString());
+		prepareRequest(form, "parseGetLineResult");
 	}
 
 	private void parseGetLineResult(string from)
 	{
+		string[] v = from.Split('\t');
+		noLinesAvailable = v.Length < 2;
+		if (!noLinesAvailable)
+		{
+			lineTime = float.Parse(v[0]);
+			racingLine = v[1];
+		}
 	}
 
 	private void initRequest()
 	{
+		reset();
+		requesting = true;
+		form = new WWWForm();
+		form.AddField("name", PlayerPrefs.GetString(GameData.PLAYER_NAME_PREFS_ID));
+		form.AddField("league", PlayerPrefs.GetInt(GameData.PLAYER_LEAGUE_PREFS_ID).ToString());
 	}
 
 	private void prepareRequest(WWWForm form, string parserMethod)
 	{
+		this.form = form;
+		this.parserMethod = parserMethod;
+		StartCoroutine(locationTool.locate());
 	}
 
 	private void locationDenied()
 	{
+		StartCoroutine(post());
 	}
 
 	private void locationAvailable()
 	{
+		form.AddField("latitude", GPSLocationTool.latitude.ToString());
+		form.AddField("longitude", GPSLocationTool.longitude.ToString());
+		locationDenied();
+	}
+
+	private IEnumerator post()
+	{
+		WWW www = new WWW(SERVER_URL, form);
+		for (float t = 0f; !www.isDone && t < CONNECTION_TIMEOUT; t += Time.deltaTime)
+		{
+			yield return null;
+		}
+		if (www.isDone && www.error == null)
+		{
+			SendMessage(parserMethod, www.text);
+			requesting = false;
+			replyReady = true;
+		}
+		else
+		{
+			setNetError();
+		}
 	}
 
 	public void setNetError()
 	{
+		requesting = false;
+		netError = true;
 	}
 
 	public void reset()
 	{
+		requesting = false;
+		replyReady = false;
+		netError = false;
+		racingLine = null;
+	}
+
+	public bool isReplyReady()
+	{
+		return replyReady;
+	}
+
+	public bool isNetError()
+	{
+		return netError;
+	}
+
+	public float getWinPercentage()
+	{
+		return winPercentage;
+	}
+
+	public int getTotalPosition()
+	{
+		return totalPosition;
+	}
+
+	public int getListPosition()
+	{
+		return listPosition;
+	}
+
+	public string getLeague()
+	{
+		return league;
+	}
+
+	public string getLeagueCountryCode()
+	{
+		return leagueCountryCode;
+	}
+
+	public string[] getHiscoreList()
+	{
+		return hiscoreList;
+	}
+
+	public string[] getCountryCodeList()
+	{
+		return countryCodeList;
+	}
+
+	public string getRacingLine()
+	{
+		return racingLine;
 	}
 }
