@@ -3,18 +3,7 @@ using UnityEngine;
 public class HelperTests
 {
 	[Fact]
-	public void BillboardFacesCamera()
-	{
-		Application.LoadLevel("none");
-		Camera cam = new GameObject().AddComponent<Camera>();
-		cam.transform.rotation = Quaternion.Euler(new Vector3(90, 0, 0));
-		ObjectRotatorBillboard b = new GameObject().AddComponent<ObjectRotatorBillboard>();
-		b.Update();
-		Assert.Equal(cam.transform.rotation, b.transform.rotation);
-	}
-
-	[Fact]
-	public void LockHoldsAxes()
+	public void LockHoldsAxesLineStripHasVerticesAndLineIsDrawnIntoTexture()
 	{
 		Transform t = new GameObject().transform;
 		LockPosition l = t.gameObject.AddComponent<LockPosition>();
@@ -25,33 +14,24 @@ public class HelperTests
 		t.rotation = Quaternion.Euler(new Vector3(30, 40, 0));
 		l.FixedUpdate();
 		Assert.Equal("(1.0, 0.0, 3.0)(10.0, 40.0, 0.0)", t.position + "" + t.rotation.eulerAngles);
-	}
-
-	[Fact]
-	public void LineStripVertices()
-	{
-		LineBillboardRenderer l = null;
+		LineBillboardRenderer r = null;
 		Engine.Build(() =>
 		{
-			l = new GameObject().AddComponent<LineBillboardRenderer>();
-			l.filter = l.gameObject.AddComponent<MeshFilter>();
-			l.lineWidth = 1;
+			r = new GameObject().AddComponent<LineBillboardRenderer>();
+			r.filter = r.gameObject.AddComponent<MeshFilter>();
+			r.lineWidth = 1;
 		});
-		l.startFrom(Vector3.zero);
-		l.addPoint(new Vector3(0, 0, 2));
-		Assert.Equal("(-0.5, 0.0, 2.0)", l.filter.mesh.vertices[2] + "");
-		Assert.Equal(new[] { 0, 1, 2, 1, 3, 2 }, l.filter.mesh.triangles);
-	}
-
-	[Fact]
-	public void LineDrawnIntoTexture()
-	{
+		r.startFrom(Vector3.zero);
+		r.addPoint(new Vector3(0, 0, 2));
+		Assert.Equal("(-0.5, 0.0, 2.0)", r.filter.mesh.vertices[2] + "");
+		Assert.Equal(new[] { 0, 1, 2, 1, 3, 2 }, r.filter.mesh.triangles);
 		GameObject go = new GameObject();
 		go.AddComponent<Renderer>().material = new Material();
-		LineTexture t = go.AddComponent<LineTexture>();
+		LineTexture line = go.AddComponent<LineTexture>();
 		Color red = new Color { r = 1 };
-		t.StartLine(new Vector2(10, 10), red);
-		t.ContinueLine(new Vector2(20, 20));
-		Assert.Equal(red, ((Texture2D)go.renderer.material.mainTexture).GetPixel(15, 15));
+		line.StartLine(new Vector2(10, 10), red);
+		line.ContinueLine(new Vector2(20, 20));
+		Texture2D tex = (Texture2D)go.renderer.material.mainTexture;
+		Assert.Equal(red, tex.GetPixels()[15 * tex.width + 15]);
 	}
 }

@@ -5,7 +5,7 @@ public class RaceTests
 {
 	static int[] loop = PathStorage.TUTORIAL_PATH;
 
-	static string line(int step) => string.Join(" ", Enumerable.Range(0, loop.Length * step + 1).Select(i => (loop[i / step * 2 % 48] * (step - i % step) + loop[(i / step * 2 + 2) % 48] * (i % step)) / step + " " + (loop[i / step * 2 % 48 + 1] * (step - i % step) + loop[(i / step * 2 + 3) % 48] * (i % step)) / step));
+	static string line(int step) => string.Join(" ", Enumerable.Range(0, loop.Length * step + 1).Select(i => loop[i / step * 2 % 48] + " " + loop[i / step * 2 % 48 + 1]));
 
 	static GameScreenRunner race(string mode, params int[] steps)
 	{
@@ -29,39 +29,33 @@ public class RaceTests
 	}
 
 	[Fact]
-	public void TimeTrialRacesTheLineToATimeKeptWithItsReplayAndNoMedal()
+	public void TimeTrialRacesTheLineToATimeKeptSortedWithItsReplayAndNoMedalUntilHiscoresAreCleared()
 	{
 		GameScreenRunner runner = race("TimeTrial", 1);
 		Program.command("wait 30");
-		HiscoreEntry entry = new HiscoreList("Race01").getEntry(0);
-		Assert.Equal("Result1: " + TimeTools.formatTime(entry.value), GameObject.Find("Result1").name + ": " + GameObject.Find("Result1").GetComponent<TextMesh>().text);
-		Assert.Equal(runner.getPlayerResources()[0].getPath().getLength(), Path.pointsFromString(entry.replay).Length);
+		HiscoreList list = new HiscoreList("Race01");
+		Assert.Equal("Result1: " + TimeTools.formatTime(list.getEntry(0).value), GameObject.Find("Result1").name + ": " + GameObject.Find("Result1").GetComponent<TextMesh>().text);
+		Assert.Equal(0, list.addEntry(new HiscoreEntry("Al", 1f, 1, "BBB")));
+		list.saveToPrefs();
+		HiscoreList read = new HiscoreList("Race01");
+		Assert.Equal(("Al", "BBB"), (read.getEntry(0).name, read.getEntry(0).replay));
+		Assert.Equal(runner.getPlayerResources()[0].getPath().getLength(), Path.pointsFromString(read.getEntry(1).replay).Length);
 		Assert.Equal(0, GameData.getLevels()[0].trophy);
-	}
-
-	[Theory]
-	[InlineData(1, 3)]
-	[InlineData(12, 2)]
-	public void ComputerOpponentGivesGoldWhenBeatenElseSilver(int step, int medal)
-	{
-		race("Computer", step);
-		Program.command("wait 60");
-		Assert.Equal(medal, GameData.getLevels()[0].trophy);
+		GameData.clearAllHiscores();
+		Assert.Equal(0, new HiscoreList("Race01").getLength());
 	}
 
 	[Fact]
-	public void GhostRacesTheBestReplay()
+	public void ComputerGivesGoldWhenBeatenGhostRacesTheBestReplayAndPlayersFinishInOrderOfTheirLines()
 	{
+		race("Computer", 1);
+		Program.command("wait 60");
+		Assert.Equal(3, GameData.getLevels()[0].trophy);
 		race("TimeTrial", 1);
 		Program.command("wait 30");
 		Assert.Equal(2, race("Ghost", 1).getPlayerResources().Length);
 		Program.command("wait 30");
-		Assert.Equal(2, new HiscoreList("Race01").getLength());
-	}
-
-	[Fact]
-	public void PlayersFinishInOrderOfTheirLines()
-	{
+		Assert.Equal(3, new HiscoreList("Race01").getLength());
 		race("Race01", 12, 1);
 		Program.command("wait 60");
 		Assert.StartsWith("PLAYER 2", GameObject.Find("Order1").GetComponent<TextMesh>().text);

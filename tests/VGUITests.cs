@@ -9,12 +9,6 @@ public class VGUITests
 		public override void onSelected() => selected = true;
 	}
 
-	public VGUITests()
-	{
-		Application.LoadLevel("none");
-		PlayerPrefs.DeleteAll();
-	}
-
 	static T make<T>() where T : Component
 	{
 		var go = new GameObject();
@@ -23,24 +17,6 @@ public class VGUITests
 	}
 
 	static string shown(Component c) => c.GetComponent<TextMesh>().text;
-
-	[Fact]
-	public void ScrollerSlidesToStepSavedInPrefs()
-	{
-		PlayerPrefs.SetInt("step", 2);
-		VGUIScrollingContainer c = make<VGUIScrollingContainer>();
-		c.oneStepLength = 100;
-		c.stepSlideSpeed = 10;
-		c.scrollerNearEnoughtBias = 1;
-		c.saveCurrentStepToPrefs = true;
-		c.saveCurrentStepPrefsName = "step";
-		c.scrollLeftButton = c.scrollRightButton = make<VGUIButton>();
-		Engine.Frame();
-		c.scrollOneStepLeft();
-		Engine.Run(1);
-		Assert.Equal(-100, c.transform.localPosition.x);
-		Assert.Equal(1, PlayerPrefs.GetInt("step"));
-	}
 
 	VGUITextSelection selection()
 	{
@@ -55,17 +31,31 @@ public class VGUITests
 	}
 
 	[Fact]
-	public void SelectionCyclesAndSurvivesInPrefs()
+	public void LoadingElementScrollerSelectionTextInputAndMenuEpilog()
 	{
+		Application.LoadLevel("none");
+		PlayerPrefs.DeleteAll();
+		Application.scenes["vgui"] = () => make<VGUILoadingElement>();
+		Application.LoadLevel("vgui");
+		Application.LoadLevel("vgui");
+		Assert.False(Assert.Single(Engine.objects.FindAll(o => o.GetComponent<VGUILoadingElement>() != null)).active);
+		PlayerPrefs.SetInt("step", 2);
+		VGUIScrollingContainer c = make<VGUIScrollingContainer>();
+		c.oneStepLength = 100;
+		c.stepSlideSpeed = 10;
+		c.scrollerNearEnoughtBias = 1;
+		c.saveCurrentStepToPrefs = true;
+		c.saveCurrentStepPrefsName = "step";
+		c.scrollLeftButton = c.scrollRightButton = make<VGUIButton>();
+		Engine.Frame();
+		c.scrollOneStepLeft();
+		Engine.Run(1);
+		Assert.Equal(-100, c.transform.localPosition.x);
+		Assert.Equal(1, PlayerPrefs.GetInt("step"));
 		VGUITextSelection s = selection();
 		s.nextSelection();
 		s.nextSelection();
 		Assert.Equal("A", shown(selection().showText));
-	}
-
-	[Fact]
-	public void TextInputKeepsMaxLengthAndRefusesEmptyInput()
-	{
 		VGUITextInput i = make<VGUITextInput>();
 		i.visibleText = make<VGUIText>();
 		i.maxInputLength = 4;
@@ -77,20 +67,6 @@ public class VGUITests
 			Engine.Frame();
 		}
 		Assert.Equal("Anna", shown(i.visibleText));
-	}
-
-	[Fact]
-	public void LoadingElementLastsAcrossLoadsAndHidesAfterLoad()
-	{
-		Application.scenes["vgui"] = () => make<VGUILoadingElement>();
-		Application.LoadLevel("vgui");
-		Application.LoadLevel("vgui");
-		Assert.False(Assert.Single(Engine.objects.FindAll(o => o.GetComponent<VGUILoadingElement>() != null)).active);
-	}
-
-	[Fact]
-	public void MenuRunsOnSelectedAfterEpilog()
-	{
 		Menu m = make<Menu>();
 		m.setEpilogTime(1);
 		m.startSelectedEpilog();
