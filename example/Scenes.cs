@@ -156,16 +156,13 @@ public static class Scenes
 		gui.singleplayerResultList = list("Result", gui.singleplayerResultsLayer, 1);
 		gui.hiscoreTextList = list("Hiscore", gui.singleplayerResultsLayer, 5);
 		gui.medalImages = medal(gui.singleplayerResultsLayer);
-		gui.serverResultsLayer = obj("ServerResults", gui);
-		gui.serverResultList = list("ServerResult", gui.serverResultsLayer, 5);
-		gui.serverCountryList = list("ServerCountry", gui.serverResultsLayer, 5);
-		gui.serverPosText = text("ServerPosition", gui.serverResultsLayer);
-		gui.serverPercentageText = text("ServerPercentage", gui.serverResultsLayer);
-		gui.serverLeagueText = text("ServerLeague", gui.serverResultsLayer);
-		gui.serverLeagueFlag = add<VGUIImage>("LeagueFlag", gui.serverResultsLayer);
+		GameObject server = gui.serverResultsLayer = obj("ServerResults", gui);
+		gui.serverResultList = list("ServerResult", server, 5);
+		gui.serverPosText = text("ServerPosition", server);
+		gui.serverPercentageText = text("ServerPercentage", server);
+		gui.serverLeagueText = text("ServerLeague", server);
 		gui.serverErrorLayer = add<VGUIElement>("NetError", gui).gameObject;
 		gui.serverConnectIndicator = add<VGUIElement>("Connecting", gui);
-		gui.countryFlags = gui.gameObject.AddComponent<CountryFlags>();
 		gui.multiplayerResultsLayer = obj("MultiResults", gui);
 		gui.multiplayerResultList = list("Order", gui.multiplayerResultsLayer, 4);
 		gui.firstActiveObject = gui.gameStatsLayer;
@@ -198,7 +195,6 @@ public static class Scenes
 		runner.STATE_DRAW = new GameDrawState { mouseSimulator = touch, drawAudioSource = runnerObject.AddComponent<AudioSource>() };
 		runner.STATE_DRIVE = new GameDriveState();
 		runner.STATE_RESULTS = new GameResultsState { netScores = obj("Net", null).AddComponent<NetworkHiscores>() };
-		runner.STATE_RESULTS.netScores.locationTool = runner.STATE_RESULTS.netScores.gameObject.AddComponent<GPSLocationTool>();
 		fill();
 	}
 

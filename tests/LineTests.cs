@@ -19,6 +19,8 @@ public class LineTests
 		Assert.Equal(1, path.getLength());
 		Program.command("tap Redraw");
 		Assert.Equal(0, path.getLength());
+		Program.command("draw 240 50 240 270 240 50");
+		Assert.Equal(1, path.getLength());
 		Program.command("draw" + string.Concat(Enumerable.Repeat(" 150 160 330 160", 90)));
 		Assert.NotNull(GameObject.Find("TooLongPath"));
 		Program.command("draw " + lap + " " + lap + " 240 50");

@@ -18,12 +18,14 @@ public class MenuTests
 		PlayerPrefs.DeleteAll();
 		Scenes.register();
 		Application.LoadLevel(GameData.MENU_SCENE_NAME);
-		run("tap Players1", "tap NetPlay", "tap Name", "type Ann", "tap League", "tap Done");
+		run("tap Setup", "tap SetupBack", "tap Players1", "tap NetPlay", "tap Name", "type Ann", "tap League", "tap Done");
 		Assert.Equal(("Ann", 1), (PlayerPrefs.GetString(GameData.PLAYER_NAME_PREFS_ID), PlayerPrefs.GetInt(GameData.PLAYER_LEAGUE_PREFS_ID)));
 		Application.LoadLevel(GameData.MENU_SCENE_NAME);
 		run("tap Players1", "tap NetPlay");
 		Assert.NotNull(GameObject.Find("TrackMenu"));
-		run("tap Race16");
+		run("tap Back");
+		Assert.Null(GameObject.Find("Developer"));
+		run("tap Players2", "tap Race16");
 		Assert.Equal(GameData.MENU_SCENE_NAME, Application.loadedLevelName);
 		run("tap Race02");
 		Assert.Equal("Race02", Application.loadedLevelName);

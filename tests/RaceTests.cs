@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Linq;
 using UnityEngine;
 
@@ -14,6 +15,7 @@ public class RaceTests
 		Program.command("tap Players" + System.Math.Max(1, steps.Length));
 		Program.command("tap " + mode);
 		Program.command("tap Race01");
+		Program.command("wait 0.1");
 		foreach (int step in steps)
 		{
 			Program.command("draw " + line(step));
@@ -21,6 +23,8 @@ public class RaceTests
 		Program.command("tap StartRace");
 		return Object.FindObjectOfType(typeof(GameScreenRunner)) as GameScreenRunner;
 	}
+
+	static string shown(string name) => GameObject.Find(name).GetComponent<TextMesh>().text;
 
 	public RaceTests()
 	{
@@ -34,7 +38,7 @@ public class RaceTests
 		GameScreenRunner runner = race("TimeTrial", 1);
 		Program.command("wait 30");
 		HiscoreList list = new HiscoreList("Race01");
-		Assert.Equal("Result1: " + TimeTools.formatTime(list.getEntry(0).value), GameObject.Find("Result1").name + ": " + GameObject.Find("Result1").GetComponent<TextMesh>().text);
+		Assert.Equal(TimeTools.formatTime(list.getEntry(0).value), shown("Result1"));
 		Assert.Equal(0, list.addEntry(new HiscoreEntry("Al", 1f, 1, "BBB")));
 		list.saveToPrefs();
 		HiscoreList read = new HiscoreList("Race01");
@@ -51,14 +55,41 @@ public class RaceTests
 		race("Computer", 1);
 		Program.command("wait 60");
 		Assert.Equal(3, GameData.getLevels()[0].trophy);
-		race("TimeTrial", 1);
-		Program.command("wait 30");
 		Assert.Equal(2, race("Ghost", 1).getPlayerResources().Length);
 		Program.command("wait 30");
-		Assert.Equal(3, new HiscoreList("Race01").getLength());
+		Assert.Equal(2, new HiscoreList("Race01").getLength());
+		PlayerPrefs.DeleteAll();
 		race("Race01", 12, 1);
 		Program.command("wait 60");
-		Assert.StartsWith("PLAYER 2", GameObject.Find("Order1").GetComponent<TextMesh>().text);
+		Assert.StartsWith("PLAYER 2", shown("Order1"));
+		Assert.False(PlayerPrefs.HasKey("tutorialFinished"));
+	}
+
+	[Fact]
+	public void NetRacesAreRankedALaterOneRacesTheOtherNamesLineAndNoServerShowsTheNetError()
+	{
+		Process server = Process.Start(new ProcessStartInfo("python3", "../../../../stubs/RaceServer/server.py 0") { RedirectStandardOutput = true });
+		try
+		{
+			System.Environment.SetEnvironmentVariable("HTTP_PROXY", "http://127.0.0.1:" + server.StandardOutput.ReadLine());
+			Assert.Equal(new[] { 1, 2 }, new[] { "Ann", "Bo" }.Select(name =>
+			{
+				PlayerPrefs.SetString(GameData.PLAYER_NAME_PREFS_ID, name);
+				GameScreenRunner runner = race("NetPlay", name == "Ann" ? 12 : 1);
+				Program.command("wait 60");
+				return runner.getPlayerResources().Length;
+			}));
+			Assert.Equal(("1. / 1.", "50%", 50f), (shown("ServerPosition"), shown("ServerPercentage"), GameData.getLevels()[0].netPercentage));
+			server.Kill();
+			server.WaitForExit();
+			race("NetPlay", 1);
+			Program.command("wait 60");
+			Assert.NotNull(GameObject.Find("NetError"));
+		}
+		finally
+		{
+			server.Kill();
+		}
 	}
 
 	[Fact]

@@ -85,10 +85,7 @@ namespace UnityEngine
 					i.b.invokeHook(i.m);
 				}
 			}
-			foreach (IEnumerator r in routines.ToArray().Where(r => !r.MoveNext()))
-			{
-				routines.Remove(r);
-			}
+			routines.RemoveAll(r => !r.MoveNext());
 			call("OnGUI");
 			Input.lastButton = Input.button;
 		}

@@ -1,4 +1,4 @@
-// Stand-in for Unity: values, assets, components, devices and web requests that the game names, plain (nothing is drawn or played, no art is loaded, the location service is off unless the host turns it on).
+// Stand-in for Unity: the types that the game names, plain (nothing is drawn or played, no art).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -136,8 +136,6 @@ namespace UnityEngine
 
 		public void SetPixel(int x, int y, Color c) => pixels[y * width + x] = c;
 
-		public Color GetPixel(int x, int y) => pixels[y * width + x];
-
 		public void SetPixels(Color[] c) => pixels = c;
 
 		public void Apply() { }
@@ -200,13 +198,11 @@ namespace UnityEngine
 	{
 		public string text, error;
 
-		public bool isDone = true;
-
 		public WWW(string url, WWWForm form)
 		{
 			try
 			{
-				text = new HttpClient().PostAsync(url, new FormUrlEncodedContent(form.fields)).Result.EnsureSuccessStatusCode().Content.ReadAsStringAsync().Result;
+				text = new HttpClient().PostAsync(url, new FormUrlEncodedContent(form.fields)).Result.Content.ReadAsStringAsync().Result;
 			}
 			catch (Exception e)
 			{
@@ -215,10 +211,6 @@ namespace UnityEngine
 		}
 	}
 
-	public static class Resources
-	{
-		public static Object Load(string path) => null;
-	}
 
 	public class iPhoneKeyboard
 	{
@@ -295,29 +287,6 @@ namespace UnityEngine
 		public static iPhoneScreenOrientation screenOrientation;
 
 		public static bool screenCanDarken;
-
-		public static LocationServiceStatus locationServiceStatus;
-
-		public static void StartLocationServiceUpdates()
-		{
-		}
-	}
-
-	public enum LocationServiceStatus
-	{
-		Stopped,
-		Initializing,
-		Running
-	}
-
-	public struct LocationInfo
-	{
-		public float latitude, longitude, altitude;
-	}
-
-	public static class iPhoneInput
-	{
-		public static LocationInfo lastLocation;
 	}
 }
 

@@ -42,7 +42,6 @@ public class CheckPointManager : CheckPointListener
 
 	public void fireWithLine(Vector3 from, Vector3 to, int layerMask)
 	{
-		RayCastTools.ifHitInvoke(new Ray(from, to - from), (to - from).magnitude, "OnManualFire", layerMask);
 	}
 
 	public void setListener(GameObject listener)
@@ -60,10 +59,6 @@ public class CheckPointManager : CheckPointListener
 
 	public void activateAll()
 	{
-		foreach (CheckPoint cp in checkPoints)
-		{
-			cp.gameObject.active = true;
-		}
 	}
 
 	public void deactivateAll()
@@ -76,10 +71,6 @@ public class CheckPointManager : CheckPointListener
 
 	public void deactivateAllButNextFirstAndLast()
 	{
-		deactivateAll();
-		checkPoints[nextCheckPointIndex].gameObject.active = true;
-		checkPoints[0].gameObject.active = true;
-		checkPoints[checkPoints.Length - 1].gameObject.active = true;
 	}
 
 	public void resetForLap()

@@ -16,17 +16,5 @@ public class CountryFlags : MonoBehaviour
 
 	public void startNewFlagSet()
 	{
-		nextMaterialIndex = 0;
-	}
-
-	public Material getFlag(string code)
-	{
-		Texture tex = (Texture)Resources.Load(materialTexturePrefix + code + materialTextureSuffix);
-		if (tex == null)
-		{
-			return notFoundMaterial;
-		}
-		materials[nextMaterialIndex].mainTexture = tex;
-		return materials[nextMaterialIndex++];
 	}
 }

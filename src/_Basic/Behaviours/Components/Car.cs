@@ -174,7 +174,6 @@ public class Car : MonoBehaviour
 
 	public void setGas(float to)
 	{
-		gas = to;
 	}
 
 	public void playBrakeSound(float vol)

@@ -67,8 +67,6 @@ public class GameData
 
 	public static void resetAllValues()
 	{
-		setSinglePlayer();
-		setLevel(levels[0]);
 	}
 
 	public static void setLevel(LevelData to)
@@ -85,12 +83,10 @@ public class GameData
 
 	public static void setLevelWithSceneName(string name)
 	{
-		setLevel(System.Array.Find(levels, l => l.sceneName == name));
 	}
 
 	public static void setLapAmount(int to)
 	{
-		lapAmount = to;
 	}
 
 	public static void setMultiPlayer(double amount)
@@ -106,7 +102,6 @@ public class GameData
 
 	public static void setInterCarCollisions(bool to)
 	{
-		interCarCollisions = to;
 	}
 
 	public static void setTimeTrial()

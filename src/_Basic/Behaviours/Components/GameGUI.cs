@@ -101,7 +101,6 @@ public class GameGUI : VGUISwitchObject
 
 	public void hideCancelButton()
 	{
-		setShowCancelButton(false);
 	}
 
 	public void setShowRedrawButton(bool to)
@@ -142,14 +141,7 @@ public class GameGUI : VGUISwitchObject
 
 	public void fillServerScores(NetworkHiscores netScores)
 	{
-		countryFlags.startNewFlagSet();
-		serverLeagueFlag.setMaterial(countryFlags.getFlag(netScores.getLeagueCountryCode()));
-		foreach (string code in netScores.getCountryCodeList())
-		{
-			countryFlags.getFlag(code);
-		}
 		serverResultList.setAllTexts(netScores.getHiscoreList());
-		serverCountryList.setAllTexts(netScores.getCountryCodeList());
 		serverPosText.setText(netScores.getTotalPosition() + ". / " + netScores.getListPosition() + ".");
 		serverPercentageText.setText((int)netScores.getWinPercentage() + "%");
 		serverLeagueText.setText(netScores.getLeague());

@@ -77,7 +77,7 @@ public class GameScreenRunner : StateMachine
 	{
 		int humans = GameData.getPlayerAmount();
 		HiscoreList hiscores = new HiscoreList(GameData.getSelectedLevel().sceneName);
-		PathPoint[] opponent = GameData.isComputerOpponent() ? Path.pointsFromInts(System.Array.Find(PathStorage.COMPUTER_PATHS, c => c.track == GameData.getSelectedLevel().sceneName).drive) : GameData.isGhostPlay() && hiscores.getLength() > 0 ? Path.pointsFromString(hiscores.getEntry(0).replay) : GameData.isNetworkPlay() && STATE_RESULTS.netScores.getRacingLine() != null ? Path.pointsFromString(STATE_RESULTS.netScores.getRacingLine()) : null;
+		PathPoint[] opponent = GameData.isComputerOpponent() ? Path.pointsFromInts(System.Array.Find(PathStorage.COMPUTER_PATHS, c => c.track == GameData.getSelectedLevel().sceneName).drive) : GameData.isGhostPlay() && hiscores.getLength() > 0 ? Path.pointsFromString(hiscores.getEntry(0).replay) : STATE_RESULTS.netScores.getRacingLine() != null ? Path.pointsFromString(STATE_RESULTS.netScores.getRacingLine()) : null;
 		playerResources = new PlayerResources[humans + (opponent != null ? 1 : 0)];
 		for (int i = 0; i < playerResources.Length; i++)
 		{

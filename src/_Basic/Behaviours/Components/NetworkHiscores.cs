@@ -61,7 +61,6 @@ public class NetworkHiscores : MonoBehaviour
 	public void requestSubmit(float time, string racingLine)
 	{
 		initRequest();
-		form.AddField("track", GameData.getSelectedLevel().sceneName);
 		form.AddField("time", time.ToString());
 		form.AddField("line", racingLine);
 		prepareRequest(form, "parseSubmitResult");
@@ -77,13 +76,11 @@ public class NetworkHiscores : MonoBehaviour
 		league = v[3];
 		leagueCountryCode = v[4];
 		hiscoreList = lines[1].Split('\t');
-		countryCodeList = lines[2].Split('\t');
 	}
 
 	public void requestGetLine(string scene, float bestTime)
 	{
 		initRequest();
-		form.AddField("track", scene);
 		form.AddField("besttime", bestTime.ToString());
 		prepareRequest(form, "parseGetLineResult");
 	}
@@ -102,42 +99,34 @@ public class NetworkHiscores : MonoBehaviour
 	private void initRequest()
 	{
 		reset();
-		requesting = true;
 		form = new WWWForm();
 		form.AddField("name", PlayerPrefs.GetString(GameData.PLAYER_NAME_PREFS_ID));
 		form.AddField("league", PlayerPrefs.GetInt(GameData.PLAYER_LEAGUE_PREFS_ID).ToString());
+		form.AddField("track", GameData.getSelectedLevel().sceneName);
 	}
 
 	private void prepareRequest(WWWForm form, string parserMethod)
 	{
 		this.form = form;
 		this.parserMethod = parserMethod;
-		StartCoroutine(locationTool.locate());
+		StartCoroutine(post());
 	}
 
 	private void locationDenied()
 	{
-		StartCoroutine(post());
 	}
 
 	private void locationAvailable()
 	{
-		form.AddField("latitude", GPSLocationTool.latitude.ToString());
-		form.AddField("longitude", GPSLocationTool.longitude.ToString());
-		locationDenied();
 	}
 
 	private IEnumerator post()
 	{
 		WWW www = new WWW(SERVER_URL, form);
-		for (float t = 0f; !www.isDone && t < CONNECTION_TIMEOUT; t += Time.deltaTime)
-		{
-			yield return null;
-		}
-		if (www.isDone && www.error == null)
+		yield return www;
+		if (www.error == null)
 		{
 			SendMessage(parserMethod, www.text);
-			requesting = false;
 			replyReady = true;
 		}
 		else
@@ -148,13 +137,11 @@ public class NetworkHiscores : MonoBehaviour
 
 	public void setNetError()
 	{
-		requesting = false;
 		netError = true;
 	}
 
 	public void reset()
 	{
-		requesting = false;
 		replyReady = false;
 		netError = false;
 		racingLine = null;
@@ -190,19 +177,9 @@ public class NetworkHiscores : MonoBehaviour
 		return league;
 	}
 
-	public string getLeagueCountryCode()
-	{
-		return leagueCountryCode;
-	}
-
 	public string[] getHiscoreList()
 	{
 		return hiscoreList;
-	}
-
-	public string[] getCountryCodeList()
-	{
-		return countryCodeList;
 	}
 
 	public string getRacingLine()

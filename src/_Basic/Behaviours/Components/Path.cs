@@ -59,7 +59,6 @@ public class Path
 
 	public void setLength(int to)
 	{
-		nextAddPathPointPosition = to;
 	}
 
 	public void reset()
@@ -123,7 +122,6 @@ public class Path
 
 	public void trim()
 	{
-		System.Array.Resize(ref path, nextAddPathPointPosition);
 	}
 
 	public void resetMaxArrowAmount(int to)
@@ -134,7 +132,6 @@ public class Path
 
 	public void clearArrows()
 	{
-		arrows.hideAll();
 	}
 
 	public void useSavedPath(PathPoint[] points)
@@ -145,7 +142,6 @@ public class Path
 
 	public void completeSavedPath()
 	{
-		trim();
 	}
 
 	private void drawVisiblePathUntilArrowsLeft(int fromPointIndex, Material material)
@@ -185,6 +181,5 @@ public class Path
 
 	public void print(int playerIndex)
 	{
-		Console.WriteLine(playerIndex + ": " + string.Join(",", Convert.FromBase64String(getPathAsString())));
 	}
 }

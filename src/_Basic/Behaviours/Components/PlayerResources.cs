@@ -73,7 +73,6 @@ public class PlayerResources
 
 	public void hideCar()
 	{
-		car.hide();
 	}
 
 	public void setReplaceTime(float to)

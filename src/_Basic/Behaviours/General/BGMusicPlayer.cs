@@ -21,8 +21,6 @@ public class BGMusicPlayer : MonoBehaviour
 
 	public void levelFinished()
 	{
-		audio.clip = resultMusic;
-		audio.Play();
 	}
 
 	public static void setMusicVolume(float to)
