@@ -15,7 +15,6 @@ public class RaceTests
 		Program.command("tap Players" + System.Math.Max(1, steps.Length));
 		Program.command("tap " + mode);
 		Program.command("tap Race01");
-		Program.command("wait 0.1");
 		foreach (int step in steps)
 		{
 			Program.command("draw " + line(step));
@@ -33,9 +32,17 @@ public class RaceTests
 	}
 
 	[Fact]
-	public void TimeTrialRacesTheLineToATimeKeptSortedWithItsReplayAndNoMedalUntilHiscoresAreCleared()
+	public void TimeTrialPutsAStuckCarBackOnItsLineAndRacesToATimeKeptSortedWithItsReplayAndNoMedalUntilHiscoresAreCleared()
 	{
 		GameScreenRunner runner = race("TimeTrial", 1);
+		Transform car = GameObject.Find("Car").transform;
+		for (float t = 0; t < 16; t += Time.deltaTime)
+		{
+			car.position = new Vector3(240, 0, 160);
+			Engine.Frame();
+		}
+		Program.command("wait 0.1");
+		Assert.True((car.position - new Vector3(240, 0, 160)).magnitude > 50);
 		Program.command("wait 30");
 		HiscoreList list = new HiscoreList("Race01");
 		Assert.Equal(TimeTools.formatTime(list.getEntry(0).value), shown("Result1"));
@@ -99,19 +106,5 @@ public class RaceTests
 		race("TimeTrial");
 		Program.command("wait 40");
 		Assert.Equal((1, 1), (PlayerPrefs.GetInt("tutorialFinished"), new HiscoreList("Race01").getLength()));
-	}
-
-	[Fact]
-	public void StuckCarIsPutBackOnItsLine()
-	{
-		race("TimeTrial", 1);
-		Transform car = GameObject.Find("Car").transform;
-		for (float t = 0; t < 16; t += Time.deltaTime)
-		{
-			car.position = new Vector3(240, 0, 160);
-			Engine.Frame();
-		}
-		Program.command("wait 0.1");
-		Assert.True((car.position - new Vector3(240, 0, 160)).magnitude > 50);
 	}
 }

@@ -198,6 +198,8 @@ namespace UnityEngine
 	{
 		public string text, error;
 
+		public bool isDone = true;
+
 		public WWW(string url, WWWForm form)
 		{
 			try

@@ -123,8 +123,11 @@ public class NetworkHiscores : MonoBehaviour
 	private IEnumerator post()
 	{
 		WWW www = new WWW(SERVER_URL, form);
-		yield return www;
-		if (www.error == null)
+		for (float t = 0f; !www.isDone && t < CONNECTION_TIMEOUT; t += Time.deltaTime)
+		{
+			yield return null;
+		}
+		if (www.isDone && www.error == null)
 		{
 			SendMessage(parserMethod, www.text);
 			replyReady = true;
