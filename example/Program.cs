@@ -52,7 +52,7 @@ public static class Program
 				Engine.Frame();
 				break;
 			case "wait":
-				Engine.Run(n[0]);
+				Engine.Run(n.FirstOrDefault());
 				break;
 			case "screen":
 				foreach (var shown in Engine.objects.Where(o => o.active && o.transform.position.x >= 0 && o.transform.position.x < Screen.width && (o.GetComponent<TextMesh>() != null || o.GetComponent<Renderer>()?.enabled == true)).GroupBy(o => o.name + (o.GetComponent<TextMesh>() is TextMesh t ? ": " + t.text : "")))

@@ -80,10 +80,10 @@ public class IPhoneMouseEmulator : MonoBehaviour
 
 	public void simulateMouseDrag3DRay(Vector2 from2, Vector2 to2)
 	{
-		Ray from = Camera.main.ScreenPointToRay(from2);
-		Vector3 to = Camera.main.ScreenPointToRay(to2).origin - from.origin;
-		from.origin.y = markerLeftTop.position.y;
-		simulateMouseDrag3DRay(new Ray(from.origin, to), to.magnitude);
+		Vector3 from = Camera.main.ScreenPointToRay(from2).origin;
+		Vector3 to = Camera.main.ScreenPointToRay(to2).origin - from;
+		from.y = markerLeftTop.position.y;
+		simulateMouseDrag3DRay(new Ray(from, to), to.magnitude);
 	}
 
 	private void simulateMouseDrag3DRay(Ray ray, float depth)

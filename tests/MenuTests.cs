@@ -18,7 +18,7 @@ public class MenuTests
 		PlayerPrefs.DeleteAll();
 		Scenes.register();
 		Application.LoadLevel(GameData.MENU_SCENE_NAME);
-		run("tap Setup", "tap SetupBack", "tap Players1", "tap NetPlay", "tap Name", "type Ann", "tap League", "tap Done");
+		run("tap Setup", "tap SetupBack", "tap Players1", "tap NetPlay", "tap Name", "type Ann", "tap League", "tap Done", "wait");
 		Assert.Equal(("Ann", 1), (PlayerPrefs.GetString(GameData.PLAYER_NAME_PREFS_ID), PlayerPrefs.GetInt(GameData.PLAYER_LEAGUE_PREFS_ID)));
 		Application.LoadLevel(GameData.MENU_SCENE_NAME);
 		run("tap Players1", "tap NetPlay");

@@ -75,6 +75,7 @@ public class RaceTests
 	[Fact]
 	public void NetRacesAreRankedALaterOneRacesTheOtherNamesLineAndNoServerShowsTheNetError()
 	{
+		System.Globalization.CultureInfo.CurrentCulture = new("fr");
 		Process server = Process.Start(new ProcessStartInfo("python3", "../../../../stubs/RaceServer/server.py 0") { RedirectStandardOutput = true });
 		try
 		{

@@ -223,7 +223,7 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		public static RaycastHit[] RaycastAll(Ray ray, float distance, int layerMask) => Engine.objects.Where(o => o.active && (layerMask & 1 << o.layer) != 0).SelectMany(o => o.components.OfType<BoxCollider>()).Select(c => (c, t: cast(c, ray))).Where(h => h.t >= 0 && h.t <= distance).OrderBy(h => h.t).Select(h => new RaycastHit { collider = h.c, point = ray.GetPoint(h.t) }).ToArray();
+		public static RaycastHit[] RaycastAll(Ray ray, float distance, int layerMask) => Engine.objects.Where(o => o.active && (layerMask & 1 << o.layer) != 0).SelectMany(o => o.components.OfType<BoxCollider>()).Select(c => (c, t: cast(c, ray))).Where(h => h.t >= 0 && h.t <= distance).OrderBy(h => h.t).Select(h => new RaycastHit { collider = h.c, point = ray.origin + ray.direction * h.t }).ToArray();
 
 		private static HashSet<(Collider, Collider)> ignored = new HashSet<(Collider, Collider)>(), touching = new HashSet<(Collider, Collider)>();
 

@@ -214,9 +214,9 @@ namespace UnityEngine
 
 		public Vector3 localPosition;
 
-		public Quaternion localRotation = Quaternion.identity;
+		public Quaternion localRotation = new Quaternion { q = System.Numerics.Quaternion.Identity };
 
-		public Vector3 localScale = Vector3.one;
+		public Vector3 localScale = new Vector3(1, 1, 1);
 
 		public Transform parent
 		{
@@ -247,13 +247,9 @@ namespace UnityEngine
 
 		public Transform GetChild(int i) => children[i];
 
-		public Vector3 TransformPoint(Vector3 p) => position + rotation * Vector3.Scale(localScale, p);
+		public Vector3 TransformPoint(Vector3 p) => position + rotation * new Vector3(localScale.n * p.n);
 
-		public Vector3 InverseTransformPoint(Vector3 p)
-		{
-			Vector3 v = Quaternion.Inverse(rotation) * (p - position);
-			return new Vector3(v.x / localScale.x, v.y / localScale.y, v.z / localScale.z);
-		}
+		public Vector3 InverseTransformPoint(Vector3 p) => new Vector3((Quaternion.Inverse(rotation) * (p - position)).n / localScale.n);
 
 		public void LookAt(Transform t, Vector3 up) => rotation = new Quaternion { q = System.Numerics.Quaternion.CreateFromRotationMatrix(System.Numerics.Matrix4x4.CreateWorld(default, (position - t.position).n, up.n)) };
 

@@ -41,15 +41,11 @@ namespace UnityEngine
 
 		public static Vector3 zero => new Vector3();
 
-		public static Vector3 one => new Vector3(1, 1, 1);
-
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.n + b.n);
 
 		public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.n - b.n);
 
 		public static Vector3 operator *(Vector3 a, float f) => new Vector3(a.n * f);
-
-		public static Vector3 Scale(Vector3 a, Vector3 b) => new Vector3(a.n * b.n);
 
 		public override string ToString() => $"({x:F1}, {y:F1}, {z:F1})";
 
@@ -61,8 +57,6 @@ namespace UnityEngine
 	public struct Quaternion
 	{
 		internal N.Quaternion q;
-
-		public static Quaternion identity => new Quaternion { q = N.Quaternion.Identity };
 
 		public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion { q = a.q * b.q };
 
@@ -103,8 +97,6 @@ namespace UnityEngine
 			this.origin = origin;
 			this.direction = new Vector3(N.Vector3.Normalize(direction.n));
 		}
-
-		public Vector3 GetPoint(float distance) => origin + direction * distance;
 	}
 
 	public class Material : Object

@@ -30,7 +30,7 @@ public class LineTexture : MonoBehaviour
 
 	public void ContinueLine(Vector2 to)
 	{
-		Vector3 d = to - last;
+		Vector3 d = (Vector3)to - last;
 		float n = Math.Max(Math.Abs(d.x), Math.Abs(d.y)) + 1;
 		for (int i = 0; i < n; i++)
 		{

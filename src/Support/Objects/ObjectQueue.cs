@@ -72,7 +72,10 @@ public class ObjectQueue : MonoBehaviour
 		hiddenObjectsAvailable = visible < objects.Length;
 		for (int i = 0; i < visible; i++)
 		{
-			objects[((int)lastObjectIndex - i + objects.Length) % objects.Length].renderer.material.color.a = Math.Min(1f, Math.Min((i + 1f) / (alphaArrowAmountAtEnd + 1), (visible - i) / (alphaArrowAmountAtStart + 1f)));
+			Material m = objects[((int)lastObjectIndex - i + objects.Length) % objects.Length].renderer.material;
+			Color c = m.color;
+			c.a = Math.Min(1f, Math.Min((i + 1f) / (alphaArrowAmountAtEnd + 1), (visible - i) / (alphaArrowAmountAtStart + 1f)));
+			m.color = c;
 		}
 		return hiddenObjectsAvailable;
 	}

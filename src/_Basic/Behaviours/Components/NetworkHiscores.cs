@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using UnityEngine;
 
 [Serializable]
@@ -61,7 +62,7 @@ public class NetworkHiscores : MonoBehaviour
 	public void requestSubmit(float time, string racingLine)
 	{
 		initRequest();
-		form.AddField("time", time.ToString());
+		form.AddField("time", time.ToString(CultureInfo.InvariantCulture));
 		form.AddField("line", racingLine);
 		prepareRequest(form, "parseSubmitResult");
 	}
@@ -72,7 +73,7 @@ public class NetworkHiscores : MonoBehaviour
 		string[] v = lines[0].Split('\t');
 		totalPosition = int.Parse(v[0]);
 		listPosition = int.Parse(v[1]);
-		winPercentage = float.Parse(v[2]);
+		winPercentage = float.Parse(v[2], CultureInfo.InvariantCulture);
 		league = v[3];
 		leagueCountryCode = v[4];
 		hiscoreList = lines[1].Split('\t');
@@ -81,7 +82,7 @@ public class NetworkHiscores : MonoBehaviour
 	public void requestGetLine(string scene, float bestTime)
 	{
 		initRequest();
-		form.AddField("besttime", bestTime.ToString());
+		form.AddField("besttime", bestTime.ToString(CultureInfo.InvariantCulture));
 		prepareRequest(form, "parseGetLineResult");
 	}
 
@@ -91,7 +92,7 @@ public class NetworkHiscores : MonoBehaviour
 		noLinesAvailable = v.Length < 2;
 		if (!noLinesAvailable)
 		{
-			lineTime = float.Parse(v[0]);
+			lineTime = float.Parse(v[0], CultureInfo.InvariantCulture);
 			racingLine = v[1];
 		}
 	}
@@ -129,8 +130,15 @@ public class NetworkHiscores : MonoBehaviour
 		}
 		if (www.isDone && www.error == null)
 		{
-			SendMessage(parserMethod, www.text);
-			replyReady = true;
+			try
+			{
+				SendMessage(parserMethod, www.text);
+				replyReady = true;
+			}
+			catch
+			{
+				setNetError();
+			}
 		}
 		else
 		{

@@ -52,9 +52,9 @@ public class Tutorial : VGUIElement
 		{
 			return;
 		}
-		Vector2 from = (Vector2)drawPath[drawPathPosition];
-		Vector2 to = (Vector2)drawPath[drawPathPosition + 1];
-		drawPathPartPosition += DRAW_SPEED * MINIMUM_SPEED * Time.deltaTime / ((Vector3)to - from).magnitude;
+		Vector3 from = (Vector2)drawPath[drawPathPosition];
+		Vector3 to = (Vector2)drawPath[drawPathPosition + 1];
+		drawPathPartPosition += DRAW_SPEED * MINIMUM_SPEED * Time.deltaTime / (to - from).magnitude;
 		if (drawPathPartPosition >= 1f)
 		{
 			drawPathPartPosition = 0f;
@@ -66,7 +66,7 @@ public class Tutorial : VGUIElement
 			}
 		}
 		Vector3 last = fingerImage.transform.position;
-		placeFinger(from + ((Vector3)to - from) * drawPathPartPosition);
+		placeFinger(from + (to - from) * drawPathPartPosition);
 		screen.STATE_DRAW.mouseSimulator.simulateMouseDrag3DRay(last, fingerImage.transform.position);
 	}
 
