@@ -248,8 +248,8 @@ namespace UnityEngine
 			{
 				foreach (Rigidbody b in bodies)
 				{
-					var pair = (a.GetComponent<SphereCollider>() as Collider, b.GetComponent<SphereCollider>() as Collider);
-					if (a == b || ignored.Contains(pair) || (a.transform.position - b.transform.position).magnitude > ((SphereCollider)pair.Item1).radius + ((SphereCollider)pair.Item2).radius)
+					var pair = (a.GetComponent<SphereCollider>(), b.GetComponent<SphereCollider>());
+					if (a == b || ignored.Contains(pair) || (a.transform.position - b.transform.position).magnitude > pair.Item1.radius + pair.Item2.radius)
 					{
 						touching.Remove(pair);
 					}

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using N = System.Numerics;
 
 namespace UnityEngine
 {
@@ -214,7 +215,7 @@ namespace UnityEngine
 
 		public Vector3 localPosition;
 
-		public Quaternion localRotation = new Quaternion { q = System.Numerics.Quaternion.Identity };
+		public Quaternion localRotation = new Quaternion { q = N.Quaternion.Identity };
 
 		public Vector3 localScale = new Vector3(1, 1, 1);
 
@@ -251,7 +252,7 @@ namespace UnityEngine
 
 		public Vector3 InverseTransformPoint(Vector3 p) => new Vector3((Quaternion.Inverse(rotation) * (p - position)).n / localScale.n);
 
-		public void LookAt(Transform t, Vector3 up) => rotation = new Quaternion { q = System.Numerics.Quaternion.CreateFromRotationMatrix(System.Numerics.Matrix4x4.CreateWorld(default, (position - t.position).n, up.n)) };
+		public void LookAt(Transform t, Vector3 up) => rotation = new Quaternion { q = N.Quaternion.CreateFromRotationMatrix(N.Matrix4x4.CreateWorld(default, (position - t.position).n, up.n)) };
 
 		public void Rotate(Vector3 e) => localRotation *= Quaternion.Euler(e);
 	}

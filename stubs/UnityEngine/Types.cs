@@ -64,7 +64,7 @@ namespace UnityEngine
 
 		public static Quaternion Inverse(Quaternion a) => new Quaternion { q = N.Quaternion.Inverse(a.q) };
 
-		public static Quaternion LookRotation(Vector3 f) => new Quaternion { q = N.Quaternion.CreateFromYawPitchRoll(System.MathF.Atan2(f.x, f.z), 0, 0) };
+		public static Quaternion LookRotation(Vector3 f) => new Quaternion { q = N.Quaternion.CreateFromYawPitchRoll(MathF.Atan2(f.x, f.z), 0, 0) };
 
 		public static Quaternion Euler(Vector3 e) => new Quaternion { q = N.Quaternion.CreateFromYawPitchRoll(e.y / 57.29578f, e.x / 57.29578f, e.z / 57.29578f) };
 
