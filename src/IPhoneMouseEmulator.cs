@@ -81,9 +81,9 @@ public class IPhoneMouseEmulator : MonoBehaviour
 	public void simulateMouseDrag3DRay(Vector2 from2, Vector2 to2)
 	{
 		Vector3 from = Camera.main.ScreenPointToRay(from2).origin;
-		Vector3 to = Camera.main.ScreenPointToRay(to2).origin - from;
+		Vector3 direction = Camera.main.ScreenPointToRay(to2).origin - from;
 		from.y = markerLeftTop.position.y;
-		simulateMouseDrag3DRay(new Ray(from, to), to.magnitude);
+		simulateMouseDrag3DRay(new Ray(from, direction), direction.magnitude);
 	}
 
 	private void simulateMouseDrag3DRay(Ray ray, float depth)

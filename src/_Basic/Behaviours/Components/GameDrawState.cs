@@ -82,10 +82,10 @@ public class GameDrawState : GameState
 
 	public override void update()
 	{
-		bool tutorial = screen.tutorial.drawingStarted;
-		if (needsDrawing && (tutorial || Input.GetMouseButtonDown(0) || userActive && Input.GetMouseButton(0)))
+		bool tutorialDrawing = screen.tutorial.drawingStarted;
+		if (needsDrawing && (tutorialDrawing || Input.GetMouseButtonDown(0) || userActive && Input.GetMouseButton(0)))
 		{
-			placeDrawPosition(tutorial ? screen.tutorial.fingerImage.transform.position : Input.mousePosition);
+			placeDrawPosition(tutorialDrawing ? screen.tutorial.fingerImage.transform.position : Input.mousePosition);
 		}
 		else if (userActive)
 		{
