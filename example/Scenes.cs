@@ -221,7 +221,7 @@ public static class Scenes
 		LevelButton[] levelButtons = GameData.getLevels().Select((l, i) =>
 		{
 			LevelButton b = button<LevelButton>(l.sceneName, scroller, root, "setTrack", i);
-			b.transform.localPosition = new Vector3(i / 15 * 480 + i % 5 * 90, i / 5 % 3 * 90, 0);
+			b.transform.localPosition = new Vector3(i / GameData.LEVEL_GROUP_SIZE * scroller.oneStepLength + i % 5 * 90, i / 5 % 3 * 90, 0);
 			b.lockedElement = add<VGUIElement>("Locked", b);
 			b.medalImages = medal(b);
 			b.levelLaps = text("Laps", b);

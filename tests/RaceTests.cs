@@ -6,7 +6,7 @@ public class RaceTests
 {
 	static int[] loop = PathStorage.TUTORIAL_PATH;
 
-	static string line(int step) => string.Join(" ", Enumerable.Range(0, loop.Length * step + 1).Select(i => loop[i / step * 2 % 48] + " " + loop[i / step * 2 % 48 + 1]));
+	static string line(int step) => string.Join(" ", Enumerable.Range(0, loop.Length * step + 1).Select(i => loop[i / step * 2 % loop.Length] + " " + loop[i / step * 2 % loop.Length + 1]));
 
 	static GameScreenRunner race(string mode, params int[] steps)
 	{
